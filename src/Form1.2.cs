@@ -6,7 +6,6 @@ using System.Security.Cryptography;
 using System.Threading;
 using System.Timers;
 using System.Windows.Forms;
-using Excel = Microsoft.Office.Interop.Excel;
 
 namespace dalrimex
 {
@@ -166,7 +165,7 @@ namespace dalrimex
                         Logrecieve("\r\n\r\n\r\n");
                     }
 
-                    if (comboBox3.Text.Trim() == "简体中文")
+                    if (comboBox3.Text.Trim() == "中文[简体]")
                     {
                         textBox2.Text = "状态：正在连接" + comboBox4.Text.Trim() + "，拨码addr=" + comboBox10.Text.Trim();
                     }
@@ -188,7 +187,7 @@ namespace dalrimex
                     else
                         label36.Text = "正在通讯";
                     label36.ForeColor = Color.Green;
-                    if (comboBox3.Text.Trim() == "简体中文")
+                    if (comboBox3.Text.Trim() == "中文[简体]")
                     {
                         textBox2.Text = "状态：正在通讯，拨码addr=" + comboBox10.Text.Trim();
                         label4.Text = "状态：正在通讯，拨码addr=" + comboBox10.Text.Trim();
@@ -227,7 +226,7 @@ namespace dalrimex
                             // writing the RX log.
                             if (buffer[rec - 1] != 0x0d)
                             {
-                                if (comboBox3.Text.Trim() == "简体中文")
+                                if (comboBox3.Text.Trim() == "中文[简体]")
                                 {
                                     textBox2.Text = "状态：通讯正常，数据接收有误";
                                     label36.Text = "通讯正常";
@@ -305,7 +304,7 @@ namespace dalrimex
                 // Any exception in the exchange, such as a non-numeric address or a port error, is
                 // shown as "communication OK, data wrong" rather than as a failure. The timers
                 // stay as they were when the exception occurred.
-                if (comboBox3.Text.Trim() == "简体中文")
+                if (comboBox3.Text.Trim() == "中文[简体]")
                 {
                     textBox2.Text = "状态：通讯正常，数据接收有误";
                     label36.Text = "通讯正常";
@@ -581,8 +580,8 @@ namespace dalrimex
             }
 
             cs_9[6] = 1;
-            // bhcs_list row 7 is skipped here. Rows 0, 7, 16, 25 and 38 are never read by this
-            // method.
+            // bhcs_list row 7 is skipped here. Rows 0, 7, 16, 25, 38 to 38 + bh_n and 46 + bh_n
+            // are never read by this method.
             baohucs(Sendid1, pddz + this.bhcs_list.Items[8].SubItems[1].Text.Trim(), cs_9[6]);
             #endregion
 
@@ -1146,7 +1145,7 @@ namespace dalrimex
             }
 
             cs_9[34] = 1;
-            baohucs(Sendid1, pddz + this.bhcs_list.Items[39].SubItems[1].Text.Trim(), cs_9[34]);
+            baohucs(Sendid1, pddz + this.bhcs_list.Items[39 + bh_n].SubItems[1].Text.Trim(), cs_9[34]);
             #endregion
             #region
             Sendid1 = "";
@@ -1166,7 +1165,7 @@ namespace dalrimex
             }
 
             cs_9[35] = 1;
-            baohucs(Sendid1, pddz + this.bhcs_list.Items[40].SubItems[1].Text.Trim(), cs_9[35]);
+            baohucs(Sendid1, pddz + this.bhcs_list.Items[40 + bh_n].SubItems[1].Text.Trim(), cs_9[35]);
             #endregion
             #region
             Sendid1 = "";
@@ -1186,7 +1185,7 @@ namespace dalrimex
             }
 
             cs_9[36] = 1;
-            baohucs(Sendid1, pddz + this.bhcs_list.Items[41].SubItems[1].Text.Trim(), cs_9[36]);
+            baohucs(Sendid1, pddz + this.bhcs_list.Items[41 + bh_n].SubItems[1].Text.Trim(), cs_9[36]);
             #endregion
             #region
             Sendid1 = "";
@@ -1206,7 +1205,7 @@ namespace dalrimex
             }
 
             cs_9[37] = 1;
-            baohucs(Sendid1, pddz + this.bhcs_list.Items[42].SubItems[1].Text.Trim(), cs_9[37]);
+            baohucs(Sendid1, pddz + this.bhcs_list.Items[42 + bh_n].SubItems[1].Text.Trim(), cs_9[37]);
             #endregion
             #region
             Sendid1 = "";
@@ -1226,7 +1225,7 @@ namespace dalrimex
             }
 
             cs_9[38] = 1;
-            baohucs(Sendid1, pddz + this.bhcs_list.Items[43].SubItems[1].Text.Trim(), cs_9[38]);
+            baohucs(Sendid1, pddz + this.bhcs_list.Items[43 + bh_n].SubItems[1].Text.Trim(), cs_9[38]);
             #endregion
             #region
             Sendid1 = "";
@@ -1246,7 +1245,7 @@ namespace dalrimex
             }
 
             cs_9[39] = 1;
-            baohucs(Sendid1, pddz + this.bhcs_list.Items[44].SubItems[1].Text.Trim(), cs_9[39]);
+            baohucs(Sendid1, pddz + this.bhcs_list.Items[44 + bh_n].SubItems[1].Text.Trim(), cs_9[39]);
             #endregion
             #region
             Sendid1 = "";
@@ -1266,7 +1265,7 @@ namespace dalrimex
             }
 
             cs_9[40] = 1;
-            baohucs(Sendid1, pddz + this.bhcs_list.Items[45].SubItems[1].Text.Trim(), cs_9[40]);
+            baohucs(Sendid1, pddz + this.bhcs_list.Items[45 + bh_n].SubItems[1].Text.Trim(), cs_9[40]);
             #endregion
 
             // Only timer_data is restarted. timer_bms, timer_pcb, timer_cs and timer_start stay

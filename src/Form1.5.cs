@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.IO.Ports;
-using WindowsControlLibrary2;
-using Excel = Microsoft.Office.Interop.Excel;
 using System.Management;
 
 
@@ -12,7 +10,8 @@ namespace dalrimex
     {
         /// <summary>
         /// Sends the protection parameters in the settings list to the unit, one 8-byte frame per
-        /// value. The rows are bhcs_list items 1 to 45, with rows 7, 16, 25 and 38 skipped. Each
+        /// value. The rows are bhcs_list items 1 to 37 and 39 + bh_n to 45 + bh_n, with rows 7, 16
+        /// and 25 skipped. Each
         /// value is scaled, split into a high and a low byte, and written in a fixed order. That
         /// order pairs each row with its own code byte in data3[2] and its own cs_9 slot (0 to 40).
         /// A write here must keep the row, the code and the slot together.
@@ -745,7 +744,7 @@ namespace dalrimex
 
 
                 //故障复位时间
-                tt = Convert.ToDouble(bhcs_list.Items[39].SubItems[2].Text.Trim())*1000;
+                tt = Convert.ToDouble(bhcs_list.Items[39 + bh_n].SubItems[2].Text.Trim())*1000;
                 x1 = tt / 256;
                 x2 = tt % 256;
                 data3[2] = 0x6B;
@@ -761,9 +760,9 @@ namespace dalrimex
                     send_id = send_id + Hex_string + " ";
                 }
                 cs_9[34] = 1;
-                baohucs_write(send_id, str1 + bhcs_list.Items[39].SubItems[1].Text.Trim(), cs_9[34]);
+                baohucs_write(send_id, str1 + bhcs_list.Items[39 + bh_n].SubItems[1].Text.Trim(), cs_9[34]);
 
-                tt = Convert.ToDouble(bhcs_list.Items[40].SubItems[2].Text.Trim()) * 1;
+                tt = Convert.ToDouble(bhcs_list.Items[40 + bh_n].SubItems[2].Text.Trim()) * 1;
                 x1 = tt / 256;
                 x2 = tt % 256;
                 data3[2] = 0x6C;
@@ -779,10 +778,10 @@ namespace dalrimex
                     send_id = send_id + Hex_string + " ";
                 }
                 cs_9[35] = 1;
-                baohucs_write(send_id, str1 + bhcs_list.Items[40].SubItems[1].Text.Trim(), cs_9[35]);
+                baohucs_write(send_id, str1 + bhcs_list.Items[40 + bh_n].SubItems[1].Text.Trim(), cs_9[35]);
 
 
-                tt = Convert.ToDouble(bhcs_list.Items[41].SubItems[2].Text.Trim())*1000;
+                tt = Convert.ToDouble(bhcs_list.Items[41 + bh_n].SubItems[2].Text.Trim())*1000;
                 x1 = tt / 256;
                 x2 = tt % 256;
                 data3[2] = 0x90;
@@ -798,12 +797,12 @@ namespace dalrimex
                     send_id = send_id + Hex_string + " ";
                 }
                 cs_9[36] = 1;
-                baohucs_write(send_id, str1 + bhcs_list.Items[41].SubItems[1].Text.Trim(), cs_9[36]);
+                baohucs_write(send_id, str1 + bhcs_list.Items[41 + bh_n].SubItems[1].Text.Trim(), cs_9[36]);
 
                 // This row is divided by 10 instead of multiplied. Example: 3000 / 10 = 300, which
                 // gives the bytes 0x01 0x2C. An entry that is not a multiple of 10 loses its
                 // remainder in the byte cast.
-                tt = Convert.ToDouble(bhcs_list.Items[42].SubItems[2].Text.Trim()) / 10;
+                tt = Convert.ToDouble(bhcs_list.Items[42 + bh_n].SubItems[2].Text.Trim()) / 10;
                 x1 = tt / 256;
                 x2 = tt % 256;
                 data3[2] = 0x82;
@@ -819,10 +818,10 @@ namespace dalrimex
                     send_id = send_id + Hex_string + " ";
                 }
                 cs_9[37] = 1;
-                baohucs_write(send_id, str1 + bhcs_list.Items[42].SubItems[1].Text.Trim(), cs_9[37]);
+                baohucs_write(send_id, str1 + bhcs_list.Items[42 + bh_n].SubItems[1].Text.Trim(), cs_9[37]);
 
 
-                tt = Convert.ToDouble(bhcs_list.Items[43].SubItems[2].Text.Trim()) * 1;
+                tt = Convert.ToDouble(bhcs_list.Items[43 + bh_n].SubItems[2].Text.Trim()) * 1;
                 x1 = tt / 256;
                 x2 = tt % 256;
                 data3[2] = 0x94;
@@ -838,10 +837,10 @@ namespace dalrimex
                     send_id = send_id + Hex_string + " ";
                 }
                 cs_9[38] = 1;
-                baohucs_write(send_id, str1 + bhcs_list.Items[43].SubItems[1].Text.Trim(), cs_9[38]);
+                baohucs_write(send_id, str1 + bhcs_list.Items[43 + bh_n].SubItems[1].Text.Trim(), cs_9[38]);
 
 
-                tt = Convert.ToDouble(bhcs_list.Items[44].SubItems[2].Text.Trim()) * 1;
+                tt = Convert.ToDouble(bhcs_list.Items[44 + bh_n].SubItems[2].Text.Trim()) * 1;
                 x1 = tt / 256;
                 x2 = tt % 256;
                 data3[2] = 0x9A;
@@ -857,11 +856,11 @@ namespace dalrimex
                     send_id = send_id + Hex_string + " ";
                 }
                 cs_9[39] = 1;
-                baohucs_write(send_id, str1 + bhcs_list.Items[44].SubItems[1].Text.Trim(), cs_9[39]);
+                baohucs_write(send_id, str1 + bhcs_list.Items[44 + bh_n].SubItems[1].Text.Trim(), cs_9[39]);
 
 
 
-                tt = Convert.ToDouble(bhcs_list.Items[45].SubItems[2].Text.Trim());
+                tt = Convert.ToDouble(bhcs_list.Items[45 + bh_n].SubItems[2].Text.Trim());
                 x1 = tt / 256;
                 x2 = tt % 256;
                 data3[2] = 0x83;
@@ -877,7 +876,7 @@ namespace dalrimex
                     send_id = send_id + Hex_string + " ";
                 }
                 cs_9[40] = 1;
-                baohucs_write(send_id, str1 + bhcs_list.Items[45].SubItems[1].Text.Trim(), cs_9[40]);
+                baohucs_write(send_id, str1 + bhcs_list.Items[45 + bh_n].SubItems[1].Text.Trim(), cs_9[40]);
 
                 // The count of 41 in this message matches the 41 frames sent above, cs_9 slots 0
                 // to 40. Adding or removing a frame requires updating this text too.

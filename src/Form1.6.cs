@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using System.Timers;
 using Microsoft.Win32;
 using System.Threading;
-using Microsoft.Office.Interop.Excel;
-using WindowsControlLibrary2;
 using System.Data.SqlClient;
 using System.Net.Sockets;
 using System.Data.OleDb;
@@ -16,7 +14,6 @@ using System.Security.Cryptography;
 using Timer = System.Windows.Forms.Timer;
 using System.Management;
 
-using bxqc_all_analysis;
 
 namespace dalrimex
 {

@@ -5,7 +5,6 @@ using System.IO.Ports;
 using System.Management;
 using System.Text;
 using System.Windows.Forms;
-using Excel = Microsoft.Office.Interop.Excel;
 using System.Data.OleDb;
 using System.Drawing.Text;
 using System.Drawing.Drawing2D;
@@ -35,8 +34,6 @@ namespace dalrimex
             string hz = "";
             string sb = "";
             sendata[0] = 124;
-            // The address is parsed as a decimal number even though comboBox10 lists hex text such
-            // as "0A", so any entry containing letters makes Convert.ToInt16 throw.
             sendata[1] = (byte)Convert.ToInt16(comboBox10.Text.Trim());
             sendata[2] = 0xdb;
             sendata[3] = 0x01;

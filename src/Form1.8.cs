@@ -7,8 +7,6 @@ using System.Windows;
 using System.Windows.Forms;
 using System.Xml;
 using System.Management;
-using Excel = Microsoft.Office.Interop.Excel;//excel处理相关
-using WindowsControlLibrary2;
 namespace dalrimex
 {   
 	public partial class Form1 : System.Windows.Forms.Form

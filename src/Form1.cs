@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.IO.Ports;
 using System.Management;
 using System.Security.AccessControl;
@@ -8,6 +9,36 @@ namespace dalrimex
 {
     public partial class Form1 : Form
     {
+        /// <summary>
+        /// The start: settings from set.txt, the passwords and codes files, the rows of both
+        /// tables labelled by button19_Click. The port is opened by button88.
+        /// </summary>
+        public Form1()
+        {
+            InitializeComponent();
+            string[] set = File.ReadAllLines(Path.Combine(Application.StartupPath, "set.txt"));
+            comboBox5.Text = comboBox3.Text = set[0];
+            comboBox8.Text = set[1];
+            comboBox4.Text = set[2];
+            yuyan_cn = comboBox3.Text.Trim() == "English" ? 0 : 1;
+            mima_str = File.ReadAllLines(Path.Combine(Application.StartupPath, "password.txt"));
+            string[] codes = File.ReadAllLines(Path.Combine(Application.StartupPath, "code.txt"));
+            code_num = new string[385];
+            code_str = new string[385];
+            for (int i = 0; i < codes.Length && i < 385; i++)
+            {
+                string[] code = codes[i].Split(',');
+                code_num[i] = code[0];
+                code_str[i] = code.Length > 1 ? code[1] : "";
+            }
+            bh_n = 9;
+            g_n = 6;
+            for (int i = 0; i < 47 + bh_n; i++) bhcs_list.Items.Add(new ListViewItem(new string[] { "", "", "", "" }));
+            for (int i = 0; i < 42 + g_n; i++) gjcs_list.Items.Add(new ListViewItem(new string[] { "", "", "", "" }));
+            button19_Click(this, EventArgs.Empty);
+            timer_mm.Enabled = true;
+        }
+
          /// <summary>
          /// Fills the protection table (bhcs_list) and the alarm table (gjcs_list) from cs_setall,
          /// with labels in the language chosen in comboBox3. Every row is addressed by a fixed
