@@ -574,6 +574,7 @@ namespace dalrimex
             // button93
             // 
             this.button93.UseVisualStyleBackColor = true;
+            this.button93.Visible = false;
             this.button93.Location = new System.Drawing.Point(724, 764);
             this.button93.Name = "button93";
             this.button93.Size = new System.Drawing.Size(56, 26);
