@@ -904,11 +904,11 @@ namespace dalrimex
             else if (label52.Text == "MOS高温开启" || label52.Text == ((ListView)bhcs_list).Items[38].SubItems[1].Text.Trim())          //MOS高温开启
             {
 
-                // Unlike the branches above, this one has no 65535 sentinel and no rounding. A
-                // fractional input such as 25.7 becomes 75.7, and the byte casts truncate it to 00
-                // 4B.
+                // Unlike the branches above, this one has no 65535 sentinel. A fractional input
+                // such as 25.7 becomes 75.7, which rounds to 76, so 00 4C goes out.
                 num = Convert.ToDouble(textBox49.Text.Trim()) * 1 + 50;
 
+                num = Math.Round(num);
                 num1 = num / 256;
                 num2 = num % 256;
 
@@ -933,9 +933,10 @@ namespace dalrimex
 
             else if (label52.Text == "MOS高温延时" || label52.Text == ((ListView)bhcs_list).Items[39].SubItems[1].Text.Trim())          //MOS高温延时
             {
-                // A delay is sent raw with no offset and no rounding, so 2.9 goes out as 2.
+                // A delay is sent raw with no offset, after rounding, so 2.9 goes out as 3.
                 num = Convert.ToDouble(textBox49.Text.Trim()) * 1;
 
+                num = Math.Round(num);
                 num1 = num / 256;
                 num2 = num % 256;
 
@@ -960,6 +961,7 @@ namespace dalrimex
 
                 num = Convert.ToDouble(textBox49.Text.Trim()) * 1 + 50;
 
+                num = Math.Round(num);
                 num1 = num / 256;
                 num2 = num % 256;
 
@@ -986,6 +988,7 @@ namespace dalrimex
                 // 0x0D.
                 num = Convert.ToDouble(textBox49.Text.Trim()) * 1 + 50;
 
+                num = Math.Round(num);
                 num1 = num / 256;
                 num2 = num % 256;
 
@@ -1023,6 +1026,7 @@ namespace dalrimex
                 // (0x1F) and stop (0x21) settings.
                 num = Convert.ToDouble(textBox49.Text.Trim()) * 1;
 
+                num = Math.Round(num);
                 num1 = num / 256;
                 num2 = num % 256;
 
@@ -1049,6 +1053,7 @@ namespace dalrimex
             {
                 num = Convert.ToDouble(textBox49.Text.Trim()) * 1 + 50;
 
+                num = Math.Round(num);
                 num1 = num / 256;
                 num2 = num % 256;
 
@@ -1077,6 +1082,7 @@ namespace dalrimex
                 // (00 1E).
                 num = Convert.ToDouble(textBox49.Text.Trim()) * 1 + 50;
 
+                num = Math.Round(num);
                 num1 = num / 256;
                 num2 = num % 256;
 
@@ -1103,6 +1109,7 @@ namespace dalrimex
             {
                 num = Convert.ToDouble(textBox49.Text.Trim()) * 1;
 
+                num = Math.Round(num);
                 num1 = num / 256;
                 num2 = num % 256;
 
@@ -1129,6 +1136,7 @@ namespace dalrimex
             {
                 num = Convert.ToDouble(textBox49.Text.Trim()) * 1 + 50;
 
+                num = Math.Round(num);
                 num1 = num / 256;
                 num2 = num % 256;
 

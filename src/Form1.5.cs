@@ -68,10 +68,12 @@ namespace dalrimex
                 // decimal separator will read "3.65" differently. Scaling example: 3.65 * 1000 =
                 // 3650.
                 tt = Convert.ToDouble(bhcs_list.Items[1].SubItems[2].Text.Trim()) * 1000;
+                // Rounding keeps a product such as 2.01 * 1000 = 2009.9999999999998 at 2010, where
+                // the byte cast below would give one less.
+                tt = Math.Round(tt);
                 // This splits the scaled value into a high byte (x1) and a low byte (x2). Example:
                 // 3650 / 256 = 14.26, which casts to 14 (0x0E), and 3650 % 256 = 66 (0x42). Only
-                // whole values from 0 to 65535 encode as intended. Fractions are truncated by the
-                // byte cast.
+                // whole values from 0 to 65535 encode as intended.
                 x1 = tt / 256;
                 x2 = tt % 256;
 
@@ -103,6 +105,7 @@ namespace dalrimex
                 // This row is sent unscaled. Example: 100 gives a high byte of 0 and a low byte of
                 // 100 (0x00 0x64).
                 tt = Convert.ToDouble(bhcs_list.Items[2].SubItems[2].Text.Trim());
+                tt = Math.Round(tt);
                 x1 = tt / 256;
                 x2 = tt % 256;
 
@@ -126,6 +129,7 @@ namespace dalrimex
 
 
                 tt = Convert.ToDouble(bhcs_list.Items[3].SubItems[2].Text.Trim()) * 1000;
+                tt = Math.Round(tt);
                 x1 = tt / 256;
                 x2 = tt % 256;
 
@@ -147,6 +151,7 @@ namespace dalrimex
                 baohucs_write(send_id, str1 + bhcs_list.Items[3].SubItems[1].Text.Trim(), cs_9[2]);
 
                 tt = Convert.ToDouble(bhcs_list.Items[4].SubItems[2].Text.Trim())*1000;
+                tt = Math.Round(tt);
                 x1 = tt / 256;
                 x2 = tt % 256;
 
@@ -168,6 +173,7 @@ namespace dalrimex
 
 
                 tt = Convert.ToDouble(bhcs_list.Items[5].SubItems[2].Text.Trim());
+                tt = Math.Round(tt);
                 x1 = tt / 256;
                 x2 = tt % 256;
 
@@ -187,6 +193,7 @@ namespace dalrimex
                 baohucs_write(send_id, str1 + bhcs_list.Items[5].SubItems[1].Text.Trim(), cs_9[4]);
 
                 tt = Convert.ToDouble(bhcs_list.Items[6].SubItems[2].Text.Trim()) * 1000;
+                tt = Math.Round(tt);
                 x1 = tt / 256;
                 x2 = tt % 256;
 
@@ -209,6 +216,7 @@ namespace dalrimex
                 // Rows scaled by 100 carry two decimal places. Example: 1.25 * 100 = 125, which
                 // gives the bytes 0x00 0x7D.
                 tt = Convert.ToDouble(bhcs_list.Items[8].SubItems[2].Text.Trim()) * 100;
+                tt = Math.Round(tt);
                 x1 = tt / 256;
                 x2 = tt % 256;
 
@@ -228,6 +236,7 @@ namespace dalrimex
                 baohucs_write(send_id, str1 + bhcs_list.Items[8].SubItems[1].Text.Trim(), cs_9[6]);
 
                 tt = Convert.ToDouble(bhcs_list.Items[9].SubItems[2].Text.Trim());
+                tt = Math.Round(tt);
                 x1 = tt / 256;
                 x2 = tt % 256;
                 data3[2] = 0x8A;
@@ -248,6 +257,7 @@ namespace dalrimex
 
 
                 tt = Convert.ToDouble(bhcs_list.Items[10].SubItems[2].Text.Trim()) * 100;
+                tt = Math.Round(tt);
                 x1 = tt / 256;
                 x2 = tt % 256;
                 data3[2] = 0x89;
@@ -267,6 +277,7 @@ namespace dalrimex
 
 
                 tt = Convert.ToDouble(bhcs_list.Items[11].SubItems[2].Text.Trim()) * 100;
+                tt = Math.Round(tt);
                 x1 = tt / 256;
                 x2 = tt % 256;
                 data3[2] = 0x8C;
@@ -285,6 +296,7 @@ namespace dalrimex
                 baohucs_write(send_id, str1 + bhcs_list.Items[11].SubItems[1].Text.Trim(), cs_9[9]);
 
                 tt = Convert.ToDouble(bhcs_list.Items[12].SubItems[2].Text.Trim());
+                tt = Math.Round(tt);
                 x1 = tt / 256;
                 x2 = tt % 256;
                 data3[2] = 0x8E;
@@ -304,6 +316,7 @@ namespace dalrimex
 
 
                 tt = Convert.ToDouble(bhcs_list.Items[13].SubItems[2].Text.Trim()) * 100;
+                tt = Math.Round(tt);
                 x1 = tt / 256;
                 x2 = tt % 256;
                 data3[2] = 0x8D;
@@ -323,6 +336,7 @@ namespace dalrimex
 
 
                 tt = Convert.ToDouble(bhcs_list.Items[14].SubItems[2].Text.Trim()) * 100;
+                tt = Math.Round(tt);
                 x1 = tt / 256;
                 x2 = tt % 256;
                 data3[2] = 0x91;
@@ -341,6 +355,7 @@ namespace dalrimex
                 baohucs_write(send_id, str1 + bhcs_list.Items[14].SubItems[1].Text.Trim(), cs_9[12]);
 
                 tt = Convert.ToDouble(bhcs_list.Items[15].SubItems[2].Text.Trim());
+                tt = Math.Round(tt);
                 x1 = tt / 256;
                 x2 = tt % 256;
                 data3[2] = 0x8B;
@@ -359,6 +374,7 @@ namespace dalrimex
                 baohucs_write(send_id, str1 + bhcs_list.Items[15].SubItems[1].Text.Trim(), cs_9[13]);
 
                 tt = Convert.ToDouble(bhcs_list.Items[17].SubItems[2].Text.Trim()) * 100;
+                tt = Math.Round(tt);
                 x1 = tt / 256;
                 x2 = tt % 256;
                 data3[2] = 0x6D;
@@ -378,6 +394,7 @@ namespace dalrimex
 
                 // Multiplying by 1 leaves the value unchanged; the row is sent as entered.
                 tt = Convert.ToDouble(bhcs_list.Items[18].SubItems[2].Text.Trim()) * 1;
+                tt = Math.Round(tt);
                 x1 = tt / 256;
                 x2 = tt % 256;
                 data3[2] = 0x6E;
@@ -397,6 +414,7 @@ namespace dalrimex
 
 
                 tt = Convert.ToDouble(bhcs_list.Items[19].SubItems[2].Text.Trim()) * 100;
+                tt = Math.Round(tt);
                 x1 = tt / 256;
                 x2 = tt % 256;
                 data3[2] = 0x71;
@@ -417,6 +435,7 @@ namespace dalrimex
 
 
                 tt = Convert.ToDouble(bhcs_list.Items[20].SubItems[2].Text.Trim()) * 1;
+                tt = Math.Round(tt);
                 x1 = tt / 256;
                 x2 = tt % 256;
                 data3[2] = 0x72;
@@ -437,6 +456,7 @@ namespace dalrimex
 
 
                 tt = Convert.ToDouble(bhcs_list.Items[21].SubItems[2].Text.Trim()) * 100;
+                tt = Math.Round(tt);
                 x1 = tt / 256;
                 x2 = tt % 256;
                 data3[2] = 0x6F;
@@ -456,6 +476,7 @@ namespace dalrimex
 
 
                 tt = Convert.ToDouble(bhcs_list.Items[22].SubItems[2].Text.Trim()) * 1;
+                tt = Math.Round(tt);
                 x1 = tt / 256;
                 x2 = tt % 256;
                 data3[2] = 0x70;
@@ -477,6 +498,7 @@ namespace dalrimex
 
 
                 tt = Convert.ToDouble(bhcs_list.Items[23].SubItems[2].Text.Trim()) * 100;
+                tt = Math.Round(tt);
                 x1 = tt / 256;
                 x2 = tt % 256;
                 data3[2] = 0x73;
@@ -497,6 +519,7 @@ namespace dalrimex
 
 
                 tt = Convert.ToDouble(bhcs_list.Items[24].SubItems[2].Text.Trim()) * 1;
+                tt = Math.Round(tt);
                 x1 = tt / 256;
                 x2 = tt % 256;
                 data3[2] = 0x74;
@@ -518,6 +541,7 @@ namespace dalrimex
                 // 0x4B). An entry of -50 becomes 0, and anything below -50 goes negative and does
                 // not encode as intended.
                 tt = Convert.ToDouble(bhcs_list.Items[26].SubItems[2].Text.Trim()) * 1+50;
+                tt = Math.Round(tt);
                 x1 = tt / 256;
                 x2 = tt % 256;
                 data3[2] = 0x75;
@@ -537,6 +561,7 @@ namespace dalrimex
 
 
                 tt = Convert.ToDouble(bhcs_list.Items[27].SubItems[2].Text.Trim())*1;
+                tt = Math.Round(tt);
                 x1 = tt / 256;
                 x2 = tt % 256;
                 data3[2] = 0x77;
@@ -556,6 +581,7 @@ namespace dalrimex
 
                 // The same offset of 50 is added here, as in every row that adds 50.
                 tt = Convert.ToDouble(bhcs_list.Items[28].SubItems[2].Text.Trim()) * 1 + 50;
+                tt = Math.Round(tt);
                 x1 = tt / 256;
                 x2 = tt % 256;
                 data3[2] = 0x76;
@@ -574,6 +600,7 @@ namespace dalrimex
                 baohucs_write(send_id, str1 + bhcs_list.Items[28].SubItems[1].Text.Trim(), cs_9[24]);
 
                 tt = Convert.ToDouble(bhcs_list.Items[29].SubItems[2].Text.Trim()) * 1 + 50;
+                tt = Math.Round(tt);
                 x1 = tt / 256;
                 x2 = tt % 256;
                 data3[2] = 0x7B;
@@ -592,6 +619,7 @@ namespace dalrimex
                 baohucs_write(send_id, str1 + bhcs_list.Items[29].SubItems[1].Text.Trim(), cs_9[25]);
 
                 tt = Convert.ToDouble(bhcs_list.Items[30].SubItems[2].Text.Trim())*1;
+                tt = Math.Round(tt);
                 x1 = tt / 256;
                 x2 = tt % 256;
                 data3[2] = 0x7D;
@@ -611,6 +639,7 @@ namespace dalrimex
 
 
                 tt = Convert.ToDouble(bhcs_list.Items[31].SubItems[2].Text.Trim()) * 1+50;
+                tt = Math.Round(tt);
                 x1 = tt / 256;
                 x2 = tt % 256;
                 data3[2] = 0x7C;
@@ -630,6 +659,7 @@ namespace dalrimex
 
 
                 tt = Convert.ToDouble(bhcs_list.Items[32].SubItems[2].Text.Trim()) * 1+50;
+                tt = Math.Round(tt);
                 x1 = tt / 256;
                 x2 = tt % 256;
                 data3[2] = 0x78;
@@ -649,6 +679,7 @@ namespace dalrimex
 
 
                 tt = Convert.ToDouble(bhcs_list.Items[33].SubItems[2].Text.Trim())*1;
+                tt = Math.Round(tt);
                 x1 = tt / 256;
                 x2 = tt % 256;
                 data3[2] = 0x7A;
@@ -667,6 +698,7 @@ namespace dalrimex
                 baohucs_write(send_id, str1 + bhcs_list.Items[33].SubItems[1].Text.Trim(), cs_9[29]);
 
                 tt = Convert.ToDouble(bhcs_list.Items[34].SubItems[2].Text.Trim()) * 1+50;
+                tt = Math.Round(tt);
                 x1 = tt / 256;
                 x2 = tt % 256;
                 data3[2] = 0x79;
@@ -685,6 +717,7 @@ namespace dalrimex
                 baohucs_write(send_id, str1 + bhcs_list.Items[34].SubItems[1].Text.Trim(), cs_9[30]);
 
                 tt = Convert.ToDouble(bhcs_list.Items[35].SubItems[2].Text.Trim()) * 1+50;
+                tt = Math.Round(tt);
                 x1 = tt / 256;
                 x2 = tt % 256;
                 data3[2] = 0x7E;
@@ -704,6 +737,7 @@ namespace dalrimex
 
 
                 tt = Convert.ToDouble(bhcs_list.Items[36].SubItems[2].Text.Trim())*1;
+                tt = Math.Round(tt);
                 x1 = tt / 256;
                 x2 = tt % 256;
                 data3[2] = 0x80;
@@ -723,6 +757,7 @@ namespace dalrimex
 
 
                 tt = Convert.ToDouble(bhcs_list.Items[37].SubItems[2].Text.Trim()) * 1+50;
+                tt = Math.Round(tt);
                 x1 = tt / 256;
                 x2 = tt % 256;
                 data3[2] = 0x7F;
@@ -745,6 +780,7 @@ namespace dalrimex
 
                 //故障复位时间
                 tt = Convert.ToDouble(bhcs_list.Items[39 + bh_n].SubItems[2].Text.Trim())*1000;
+                tt = Math.Round(tt);
                 x1 = tt / 256;
                 x2 = tt % 256;
                 data3[2] = 0x6B;
@@ -763,6 +799,7 @@ namespace dalrimex
                 baohucs_write(send_id, str1 + bhcs_list.Items[39 + bh_n].SubItems[1].Text.Trim(), cs_9[34]);
 
                 tt = Convert.ToDouble(bhcs_list.Items[40 + bh_n].SubItems[2].Text.Trim()) * 1;
+                tt = Math.Round(tt);
                 x1 = tt / 256;
                 x2 = tt % 256;
                 data3[2] = 0x6C;
@@ -782,6 +819,7 @@ namespace dalrimex
 
 
                 tt = Convert.ToDouble(bhcs_list.Items[41 + bh_n].SubItems[2].Text.Trim())*1000;
+                tt = Math.Round(tt);
                 x1 = tt / 256;
                 x2 = tt % 256;
                 data3[2] = 0x90;
@@ -800,9 +838,10 @@ namespace dalrimex
                 baohucs_write(send_id, str1 + bhcs_list.Items[41 + bh_n].SubItems[1].Text.Trim(), cs_9[36]);
 
                 // This row is divided by 10 instead of multiplied. Example: 3000 / 10 = 300, which
-                // gives the bytes 0x01 0x2C. An entry that is not a multiple of 10 loses its
-                // remainder in the byte cast.
+                // gives the bytes 0x01 0x2C. An entry that is not a multiple of 10 is rounded to
+                // even, so 1245 goes out as 124.
                 tt = Convert.ToDouble(bhcs_list.Items[42 + bh_n].SubItems[2].Text.Trim()) / 10;
+                tt = Math.Round(tt);
                 x1 = tt / 256;
                 x2 = tt % 256;
                 data3[2] = 0x82;
@@ -822,6 +861,7 @@ namespace dalrimex
 
 
                 tt = Convert.ToDouble(bhcs_list.Items[43 + bh_n].SubItems[2].Text.Trim()) * 1;
+                tt = Math.Round(tt);
                 x1 = tt / 256;
                 x2 = tt % 256;
                 data3[2] = 0x94;
@@ -841,6 +881,7 @@ namespace dalrimex
 
 
                 tt = Convert.ToDouble(bhcs_list.Items[44 + bh_n].SubItems[2].Text.Trim()) * 1;
+                tt = Math.Round(tt);
                 x1 = tt / 256;
                 x2 = tt % 256;
                 data3[2] = 0x9A;
@@ -861,6 +902,7 @@ namespace dalrimex
 
 
                 tt = Convert.ToDouble(bhcs_list.Items[45 + bh_n].SubItems[2].Text.Trim());
+                tt = Math.Round(tt);
                 x1 = tt / 256;
                 x2 = tt % 256;
                 data3[2] = 0x83;

@@ -785,6 +785,7 @@ namespace dalrimex
             {
                 writebhcs_flog += 1;
                 num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[38].SubItems[2].Text.Trim()) * 1 + 50;
+                num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
                 // Steps 35 to 37 keep the eight-byte layout and send through baohucs_write, even
@@ -808,6 +809,7 @@ namespace dalrimex
             {
                 writebhcs_flog += 1;
                 num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[39].SubItems[2].Text.Trim()) * 1;
+                num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
                 bytes[2] = 0xED;
@@ -828,6 +830,7 @@ namespace dalrimex
             {
                 writebhcs_flog += 1;
                 num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[40].SubItems[2].Text.Trim()) * 1 + 50;
+                num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
                 bytes[2] = 0xEC;
@@ -848,6 +851,7 @@ namespace dalrimex
             {
                 writebhcs_flog += 1;
                 num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[41].SubItems[2].Text.Trim()) * 1 + 50;
+                num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
                 // Steps 38 to 43 build a nine-byte frame for baohucs_write2. Byte 2 is 0xDB, byte
@@ -882,6 +886,7 @@ namespace dalrimex
                 writebhcs_flog += 1;
 
                 num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[42].SubItems[2].Text.Trim()) * 1;
+                num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
                 bytes[2] = 0xDB;
@@ -905,6 +910,7 @@ namespace dalrimex
             {
                 writebhcs_flog += 1;
                 num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[43].SubItems[2].Text.Trim()) * 1 + 50;
+                num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
                 bytes[2] = 0xDB;
@@ -928,6 +934,7 @@ namespace dalrimex
             {
                 writebhcs_flog += 1;
                 num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[44].SubItems[2].Text.Trim()) * 1 + 50;
+                num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
                 bytes[2] = 0xDB;
@@ -952,6 +959,7 @@ namespace dalrimex
                 writebhcs_flog += 1;
                 num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[45].SubItems[2].Text.Trim()) * 1;
 
+                num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
                 bytes[2] = 0xDB;
@@ -975,6 +983,7 @@ namespace dalrimex
             {
                 writebhcs_flog += 1;
                 num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[46].SubItems[2].Text.Trim()) * 1 + 50;
+                num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
                 bytes[2] = 0xDB;

@@ -51,6 +51,7 @@ namespace dalrimex.Tests
             {
                 w.Control("comboBox2").Text = "DX16S100";
                 w.Call("button106_Click");
+                w.List("bhcs_list").Items[17].SubItems[2].Text = "20.40";
                 w.Connect();
                 w.Call("button21_Click");
                 Assert.Equal("写入成功：41保护参数", w.Text("label53"));
@@ -63,6 +64,7 @@ namespace dalrimex.Tests
                 Assert.Equal("读取成功：总共41参数，0不同", w.Text("label53"));
                 Assert.Equal("3.65", w.Cell("bhcs_list", 1, 2));
                 Assert.Equal("58.40", w.Cell("bhcs_list", 8, 2));
+                Assert.Equal("20.40", w.Cell("bhcs_list", 17, 2));
                 Assert.Equal("-20", w.Cell("bhcs_list", 35, 2));
                 Assert.Equal("3.400", w.Cell("bhcs_list", 48, 2));
                 Assert.Equal("300", w.Cell("bhcs_list", 51, 2));
