@@ -4,6 +4,7 @@ namespace dalrimex
     {
         private void button144_Click(object sender, System.EventArgs e)
         {
+            if (!bhcs_rows_ok(1, 46 + bh_n)) return;
             richTextBox2.Text = "";
             timer_bms.Enabled = false;
             timer_data.Enabled = false;

@@ -413,6 +413,7 @@ namespace dalrimex
         /// </summary>
         private void button20_Click(object sender, EventArgs e)
         {
+            if (!addr_ok(null)) return;
             richTextBox2.Text = "";
             // All polling and check timers are stopped so that their traffic cannot interleave on
             // the port with the 41 reads that follow.

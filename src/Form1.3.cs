@@ -18,9 +18,10 @@ namespace dalrimex
         /// </summary>
         private void button102_Click(object sender, EventArgs e)
         {
-            // The timer is stopped and the output box cleared before any input is parsed. If a
-            // later Convert call throws on bad text, the method ends with the timer still
-            // disabled.
+            // An address or a value that does not parse is refused before anything changes, so
+            // the timer keeps running and the entry can be put right.
+            if (!addr_ok(null) || !cs_value_ok(textBox49.Text, label52.Text)) return;
+            // The timer is stopped and the output box cleared before the input is parsed.
             timer_bccs.Enabled = false;
             richTextBox2.Text = "";
             // The buffer holds 10 bytes, but only 8 (short frame) or 9 (ambient-temperature frame)
@@ -30,9 +31,8 @@ namespace dalrimex
             // [4] value high byte, [5] value low byte, [6] checksum over bytes 0..5, [7] 0x0D
             // terminator.
             data[0] = baotou;
-            // The address comes from the combo box as a 16-bit integer. Non-numeric or empty text
-            // throws here, before any branch runs. In an unchecked context the byte cast keeps
-            // only the low 8 bits, so 257 becomes 0x01.
+            // The address comes from the combo box as a 16-bit integer, checked above. In an
+            // unchecked context the byte cast keeps only the low 8 bits, so 257 becomes 0x01.
             data[1] = (byte)Convert.ToInt16(comboBox10.Text.Trim());
             data[3] = 0x02;
             // This terminator is correct only for the 8-byte frame. The 9-byte branches overwrite

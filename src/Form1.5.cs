@@ -18,11 +18,13 @@ namespace dalrimex
         /// </summary>
         private void button21_Click(object sender, EventArgs e)
         {
+            // An address or a row value that does not parse refuses the write before any frame is
+            // sent or any timer changes.
+            if (!addr_ok(null) || !bhcs_rows_ok(1, 37) || !bhcs_rows_ok(39 + bh_n, 45 + bh_n)) return;
             richTextBox2.Text = "";
             // The periodic timers are stopped first so that their traffic does not interleave with
             // the write frames. At the end only timer_data is switched back on; the others stay
-            // off. If any parse below throws, the remaining frames are not sent and every timer
-            // stays off.
+            // off.
             timer_bms.Enabled = false;
             timer_data.Enabled = false;
             timer_pcb.Enabled = false;
@@ -54,8 +56,8 @@ namespace dalrimex
                 // bytes 2, 4, 5 and 6.
                 byte[] data3 = new byte[10];
                 data3[0] = baotou;
-                // Convert.ToInt16 throws on an empty or non-numeric entry. In the default
-                // unchecked context, a value above 255 is truncated to its low byte by the cast.
+                // The address was checked above. In the default unchecked context, a value above
+                // 255 is truncated to its low byte by the cast.
                 data3[1] = (byte)Convert.ToInt16(comboBox10.Text.Trim());
                 data3[3] = 0x02;
                 data3[7] = 0x0d;

@@ -26,8 +26,8 @@ namespace dalrimex
         private void button44_Click(object sender, EventArgs e)
         {
             // Nothing is sent while com_njy is zero, so a click without an open port has no
-            // effect.
-            if (com_njy == 0) return;
+            // effect, nor with an address that does not parse (addr_ok shows why).
+            if (com_njy == 0 || !addr_ok(null)) return;
             // The read frame is seven bytes, 0x7C, the address, 0xDB, 0x01 for read, the register,
             // the checksum over bytes 0 to 4, then 0x0D.
             byte[] sendata = new byte[7];
@@ -62,7 +62,7 @@ namespace dalrimex
 
         private void button45_Click(object sender, EventArgs e)
         {
-            if (com_njy == 0) return;
+            if (com_njy == 0 || !addr_ok(null)) return;
             byte[] sendata = new byte[7];
             string hz = "";
             string sb = "";
@@ -93,7 +93,7 @@ namespace dalrimex
 
         private void button46_Click(object sender, EventArgs e)
         {
-            if (com_njy == 0) return;
+            if (com_njy == 0 || !addr_ok(null)) return;
             byte[] sendata = new byte[7];
             string hz = "";
             string sb = "";
@@ -124,7 +124,7 @@ namespace dalrimex
 
         private void button47_Click(object sender, EventArgs e)
         {
-            if (com_njy == 0) return;
+            if (com_njy == 0 || !addr_ok(null)) return;
             byte[] sendata = new byte[7];
             string hz = "";
             string sb = "";
@@ -153,7 +153,7 @@ namespace dalrimex
         }
         private void button48_Click(object sender, EventArgs e)
         {
-            if (com_njy == 0) return;
+            if (com_njy == 0 || !addr_ok(null)) return;
             byte[] sendata = new byte[7];
             string hz = "";
             string sb = "";
@@ -183,7 +183,7 @@ namespace dalrimex
         }
         private void button49_Click(object sender, EventArgs e)
         {
-            if (com_njy == 0) return;
+            if (com_njy == 0 || !addr_ok(null)) return;
             byte[] sendata = new byte[7];
             string hz = "";
             string sb = "";
@@ -213,7 +213,7 @@ namespace dalrimex
 
         private void button50_Click(object sender, EventArgs e)
         {
-            if (com_njy == 0) return;
+            if (com_njy == 0 || !addr_ok(null)) return;
             byte[] sendata = new byte[7];
             string hz = "";
             string sb = "";
@@ -244,7 +244,7 @@ namespace dalrimex
 
         private void button30_Click(object sender, EventArgs e)
         {
-            if (com_njy == 0) return;
+            if (com_njy == 0 || !addr_ok(null)) return;
             byte[] sendata = new byte[10];
             sendata[0] = 124;
             sendata[1] = (byte)Convert.ToInt16(comboBox10.Text.Trim());
@@ -290,7 +290,7 @@ namespace dalrimex
         }
         private void button31_Click(object sender, EventArgs e)
         {
-            if (com_njy == 0) return;
+            if (com_njy == 0 || !addr_ok(null)) return;
             byte[] sendata = new byte[10];
             sendata[0] = 124;
             sendata[1] = (byte)Convert.ToInt16(comboBox10.Text.Trim());
@@ -324,7 +324,7 @@ namespace dalrimex
         }
         private void button32_Click(object sender, EventArgs e)
         {
-            if (com_njy == 0) return;
+            if (com_njy == 0 || !addr_ok(null)) return;
             byte[] sendata = new byte[10];
             sendata[0] = 124;
             sendata[1] = (byte)Convert.ToInt16(comboBox10.Text.Trim());
@@ -359,7 +359,7 @@ namespace dalrimex
         }
         private void button33_Click(object sender, EventArgs e)
         {
-            if (com_njy == 0) return;
+            if (com_njy == 0 || !addr_ok(null)) return;
             byte[] sendata = new byte[10];
             sendata[0] = 124;
             sendata[1] = (byte)Convert.ToInt16(comboBox10.Text.Trim());
@@ -393,7 +393,7 @@ namespace dalrimex
         }
         private void button34_Click(object sender, EventArgs e)
         {
-            if (com_njy == 0) return;
+            if (com_njy == 0 || !addr_ok(null)) return;
             byte[] sendata = new byte[10];
             sendata[0] = 124;
             sendata[1] = (byte)Convert.ToInt16(comboBox10.Text.Trim());
@@ -427,7 +427,7 @@ namespace dalrimex
         }
         private void button35_Click(object sender, EventArgs e)
         {
-            if (com_njy == 0) return;
+            if (com_njy == 0 || !addr_ok(null)) return;
             byte[] sendata = new byte[10];
             sendata[0] = 124;
             sendata[1] = (byte)Convert.ToInt16(comboBox10.Text.Trim());
@@ -461,7 +461,7 @@ namespace dalrimex
         }
         private void button36_Click(object sender, EventArgs e)
         {
-            if (com_njy == 0) return;
+            if (com_njy == 0 || !addr_ok(null)) return;
             byte[] sendata = new byte[10];
             sendata[0] = 124;
             sendata[1] = (byte)Convert.ToInt16(comboBox10.Text.Trim());
@@ -495,7 +495,7 @@ namespace dalrimex
         }
         private void button37_Click(object sender, EventArgs e)
         {
-            if (com_njy == 0) return;
+            if (com_njy == 0 || !addr_ok(null)) return;
             byte[] sendata = new byte[10];
             sendata[0] = 124;
             sendata[1] = (byte)Convert.ToInt16(comboBox10.Text.Trim());
@@ -529,7 +529,7 @@ namespace dalrimex
         }
         private void button38_Click(object sender, EventArgs e)
         {
-            if (com_njy == 0) return;
+            if (com_njy == 0 || !addr_ok(null)) return;
             byte[] sendata = new byte[10];
             sendata[0] = 124;
             sendata[1] = (byte)Convert.ToInt16(comboBox10.Text.Trim());
@@ -564,7 +564,7 @@ namespace dalrimex
         }
         private void button39_Click(object sender, EventArgs e)
         {
-            if (com_njy == 0) return;
+            if (com_njy == 0 || !addr_ok(null)) return;
             byte[] sendata = new byte[10];
             sendata[0] = 124;
             sendata[1] = (byte)Convert.ToInt16(comboBox10.Text.Trim());
@@ -598,6 +598,8 @@ namespace dalrimex
         }
         private void button52_Click(object sender, EventArgs e)
         {
+            // One check for all, so that a wrong address gives one message, not eleven.
+            if (com_njy == 0 || !addr_ok(null)) return;
             // The writes are sent one after another with no wait between frames, so each handler's
             // send must finish before the next one starts.
             button29_Click(sender, e);
@@ -614,6 +616,8 @@ namespace dalrimex
         }
         private void button53_Click(object sender, EventArgs e)
         {
+            // One check for all, so that a wrong address gives one message, not eleven.
+            if (com_njy == 0 || !addr_ok(null)) return;
             // The readers are fired in order, one frame each. Any replies are matched by whatever
             // nd543_read does.
             button40_Click(sender, e);

@@ -36,9 +36,10 @@ namespace dalrimex
             string hhss2 = "";
             //串口数据发送区
             cs_txs_buf[0] = baotou;
-            // The address comes from the text of comboBox10. Convert.ToInt16 throws on empty or
-            // non-numeric text, and that stops this handler on every tick until the text is fixed.
+            // The address comes from the text of comboBox10. Empty or non-numeric text stops the
+            // sequence with the communication error message, once.
             // The cast to byte keeps only the low 8 bits, so 300 becomes 44.
+            if (!addr_ok(timer_readbhcs)) return;
             cs_txs_buf[1] = (byte)(Convert.ToInt16(comboBox10.Text.Trim()));
             cs_txs_buf[2] = 0x06;
             cs_txs_buf[3] = 0x00;

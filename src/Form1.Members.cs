@@ -106,11 +106,62 @@ namespace dalrimex
             catch
             {
                 com_njy = 0;
-                if (comboBox3.Text.Trim() == "English")
-                    MessageBox.Show("Communication error! Please check the communication line。", "Prompt information");
-                else
-                    MessageBox.Show("通讯有误！请检查通讯线路。", "提示信息");
+                comm_error();
             }
+        }
+
+        /// <summary>
+        /// The code's own message for a communication error, in the language of comboBox3.
+        /// </summary>
+        private void comm_error()
+        {
+            if (comboBox3.Text.Trim() == "English")
+                MessageBox.Show("Communication error! Please check the communication line。", "Prompt information");
+            else
+                MessageBox.Show("通讯有误！请检查通讯线路。", "提示信息");
+        }
+
+        /// <summary>
+        /// Whether the address in comboBox10 is a number that Convert.ToInt16 takes. If it is not,
+        /// timer (when given) is stopped before the communication error message shows, and
+        /// nothing may be sent.
+        /// </summary>
+        private bool addr_ok(System.Windows.Forms.Timer timer)
+        {
+            short addr;
+            if (short.TryParse(comboBox10.Text.Trim(), out addr)) return true;
+            if (timer != null) timer.Enabled = false;
+            comm_error();
+            return false;
+        }
+
+        /// <summary>
+        /// Whether text is a number that Convert.ToDouble takes. If it is not, the parameter name
+        /// shows in the message that the imports give for a wrong value.
+        /// </summary>
+        private bool cs_value_ok(string text, string name)
+        {
+            double value;
+            if (double.TryParse(text.Trim(), out value)) return true;
+            if (comboBox3.Text.Trim() == "English")
+                MessageBox.Show(name + " in error, please check！", "Prompt message");
+            else
+                MessageBox.Show(name + "有误,请核对！", "提示信息");
+            return false;
+        }
+
+        /// <summary>
+        /// Whether the value column of bhcs_list rows first to last, the header rows 7, 16, 25 and
+        /// 38 + bh_n aside, holds numbers; the first row that does not is shown by cs_value_ok.
+        /// </summary>
+        private bool bhcs_rows_ok(int first, int last)
+        {
+            for (int k = first; k <= last; k++)
+            {
+                if (k != 7 && k != 16 && k != 25 && k != 38 + bh_n && !cs_value_ok(bhcs_list.Items[k].SubItems[2].Text, bhcs_list.Items[k].SubItems[1].Text.Trim()))
+                    return false;
+            }
+            return true;
         }
 
         /// <summary>
@@ -164,10 +215,7 @@ namespace dalrimex
             catch
             {
                 timer.Enabled = false;
-                if (comboBox3.Text.Trim() == "English")
-                    MessageBox.Show("Communication error! Please check the communication line。", "Prompt information");
-                else
-                    MessageBox.Show("通讯有误！请检查通讯线路。", "提示信息");
+                comm_error();
                 return null;
             }
         }
@@ -263,7 +311,7 @@ namespace dalrimex
 
         private void button29_Click(object sender, EventArgs e)
         {
-            if (com_njy == 0) return;
+            if (com_njy == 0 || !addr_ok(null)) return;
             byte[] sendata = new byte[10];
             sendata[0] = 124;
             sendata[1] = (byte)Convert.ToInt16(comboBox10.Text.Trim());
@@ -288,7 +336,7 @@ namespace dalrimex
         /// </summary>
         private void nd543_read_reg(byte reg, string ming)
         {
-            if (com_njy == 0) return;
+            if (com_njy == 0 || !addr_ok(null)) return;
             byte[] sendata = new byte[7];
             sendata[0] = 124;
             sendata[1] = (byte)Convert.ToInt16(comboBox10.Text.Trim());
@@ -328,6 +376,7 @@ namespace dalrimex
         /// </summary>
         private void button145_Click(object sender, EventArgs e)
         {
+            if (!bhcs_rows_ok(1, 46 + bh_n)) return;
             richTextBox2.Text = "";
             timer_bms.Enabled = false;
             timer_data.Enabled = false;

@@ -22,11 +22,12 @@ namespace dalrimex
             // so the remaining bytes are never sent.
             byte[] bytes = new byte[10];
             bytes[0] = baotou;
-            // This parse runs before any step, and Convert.ToInt16 throws on text that is not a
-            // whole number or is outside the Int16 range. When it throws, the counter has not
-            // moved yet, so the next tick retries the same step. A value above 255 does not fit
+            // This parse runs before any step. Text that is not a whole number or is outside the
+            // Int16 range stops the sequence with the communication error message, before the
+            // counter moves. A value above 255 does not fit
             // the byte cast; in the default unchecked context only the low 8 bits are kept, so 256
             // gives 0.
+            if (!addr_ok(timer_writebhcs)) return;
             bytes[1] = (byte)System.Convert.ToInt16(comboBox10.Text.Trim());
             // Byte 3 equals the number of bytes between it and the checksum: 2 in the eight-byte
             // frame. Steps 38 to 43 set it to 3 because they add a sub-index byte.

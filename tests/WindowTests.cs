@@ -204,6 +204,14 @@ namespace dalrimex.Tests
                 Assert.False(w.Get<Timer>("timer_writebhcs").Enabled);
                 Assert.Contains("请先读取保护参数或导入保护参数再写入！", w.Answer("button145_Click", Window.Ok));
                 Assert.False(w.Get<Timer>("timer_readbhcs").Enabled);
+
+                w.Set("com_njy", 0);
+                w.Control("comboBox2").Text = "DX16S100";
+                w.Call("button106_Click");
+                w.List("bhcs_list").Items[19].SubItems[2].Text = "";
+                Assert.Contains("放电过流保护1有误,请核对！", w.Answer("button21_Click", Window.Ok));
+                Assert.Contains("放电过流保护1有误,请核对！", w.Answer("button144_Click", Window.Ok));
+                Assert.False(w.Get<Timer>("timer_writebhcs").Enabled);
             }
         }
     }
