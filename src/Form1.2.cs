@@ -302,18 +302,20 @@ namespace dalrimex
             catch
             {
                 // Any exception in the exchange, such as a non-numeric address or a port error, is
-                // shown as "communication OK, data wrong" rather than as a failure. The timers
-                // stay as they were when the exception occurred.
+                // shown as a failure, as when no reply comes. The timers stay as they were when
+                // the exception occurred.
                 if (comboBox3.Text.Trim() == "中文[简体]")
                 {
-                    textBox2.Text = "状态：通讯正常，数据接收有误";
-                    label36.Text = "通讯正常";
+                    textBox2.Text = "状态：正在连接" + comboBox4.Text.Trim() + "，拨码addr=" + comboBox10.Text.Trim();
+                    label36.Text = "通讯失败";
                 }
                 else if (comboBox3.Text.Trim() == "English")
                 {
-                    textBox2.Text = "Status：Communication OK-，Data is Wrong";
-                    label36.Text = "Communication OK";
+                    textBox2.Text = "Status：Try Connecting-" + comboBox4.Text.Trim() + "，addr=" + comboBox10.Text.Trim();
+                    label36.Text = "Communication Error";
                 }
+                label36.ForeColor = Color.Red;
+                pictureBox16.Image = global::dalrimex.Properties.Resources.red;
             }
         }
         /// <summary>

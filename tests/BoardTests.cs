@@ -41,6 +41,9 @@ namespace dalrimex.Tests
                 Assert.Equal(Color.Red, w.Control("label36").ForeColor);
                 Assert.StartsWith("Status：Try Connecting-", w.Text("textBox2"));
                 Assert.False(w.Get<Timer>("timer_pcb").Enabled);
+                w.Connect("x");
+                Assert.Equal("Communication Error", w.Text("label36"));
+                Assert.Equal(Color.Red, w.Control("label36").ForeColor);
             }
         }
 
