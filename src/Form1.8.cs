@@ -195,6 +195,8 @@ namespace dalrimex
             {
                 filePath = openFileDialog1.FileName;
                 ListViewItem lvi = new ListViewItem();
+                // What both tables hold now, put back below if the file does not fit them.
+                Action restore = cs_list_keep(bhcs_list) + cs_list_keep(gjcs_list);
 
                 bhcs_list.Columns.Clear();
                 bhcs_list.Items.Clear();
@@ -218,7 +220,15 @@ namespace dalrimex
                 string nodeName = "";
                 XmlDocument doc = new XmlDocument();
                 doc.XmlResolver = null;
-                doc.Load(filePath);
+                bool loaded = true;
+                try
+                {
+                    doc.Load(filePath);
+                }
+                catch
+                {
+                    loaded = false;
+                }
                 reader = new XmlNodeReader(doc);
                 int i = 0;
 
@@ -270,14 +280,23 @@ namespace dalrimex
                     }
                 }
 
+                // A file that is not well-formed, or whose rows do not fill both tables, is refused
+                // and the tables are put back as they were.
+                if (!loaded || !cs_rows_loaded(bhcs_list, 47 + bh_n) || !cs_rows_loaded(gjcs_list, 42 + g_n))
+                {
+                    restore();
+                    if (comboBox3.Text.Trim() == "English") MessageBox.Show("The default protection parameters in error, please check！", "Prompt message");
+                    else MessageBox.Show("默认保护参数有误,请核对！", "提示信息");
+                    return;
+                }
+
                 #region 保护设置列表
                 bhcs_list.Columns[0].Text = "Y/N";
                 bhcs_list.Columns[1].Text = "PARAM";
                 bhcs_list.Columns[2].Text = "VALUE";
                 bhcs_list.Columns[3].Text = "UNIT";
                 // Each row's cells shift one column to the left, dropping the ID text. Only the
-                // first 47 + bh_n rows are shifted, so the file must supply at least that many
-                // rows, or Items[i] throws.
+                // first 47 + bh_n rows are shifted; the check above made sure they are there.
                 for (i = 0; i < (47 + bh_n); i++)
                 {
                     bhcs_list.Items[i].SubItems[0].Text = bhcs_list.Items[i].SubItems[1].Text;

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.IO.Ports;
+using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -400,6 +401,36 @@ namespace dalrimex
                 read_bhcs_flog = 1;
                 timer_readbhcs.Enabled = true;
             }
+        }
+
+        /// <summary>
+        /// Keeps the columns and rows that list holds now; the action returned puts them back.
+        /// </summary>
+        private static Action cs_list_keep(ListView list)
+        {
+            ColumnHeader[] columns = list.Columns.Cast<ColumnHeader>().ToArray();
+            ListViewItem[] items = list.Items.Cast<ListViewItem>().ToArray();
+            return () =>
+            {
+                list.Columns.Clear();
+                list.Items.Clear();
+                list.Columns.AddRange(columns);
+                list.Items.AddRange(items);
+            };
+        }
+
+        /// <summary>
+        /// Whether list holds at least n rows of an ID and four cells, as button107_Click needs of
+        /// a loaded file before it shifts the cells.
+        /// </summary>
+        private static bool cs_rows_loaded(ListView list, int n)
+        {
+            if (list.Items.Count < n) return false;
+            for (int k = 0; k < n; k++)
+            {
+                if (list.Items[k].SubItems.Count < 5) return false;
+            }
+            return true;
         }
 
         /// <summary>

@@ -56,21 +56,24 @@ namespace dalrimex.Tests
         }
 
         /// <summary>
-        /// Calls a handler that opens a dialog, lets reply answer the dialog and returns the
-        /// dialog's caption and texts, or null when none opened.
+        /// Calls a handler that opens dialogs one after another, lets each reply answer the next
+        /// dialog and returns the dialogs' captions and texts, or null when none opened.
         /// </summary>
-        public string Answer(string handler, Action<Form> reply)
+        public string Answer(string handler, params Action<Form>[] replies)
         {
             string seen = null;
+            int next = 0;
+            Form last = null;
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != Form && f.Visible);
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != Form && f != last && f.Visible);
                 if (dialog == null) return;
-                timer.Stop();
-                seen = dialog.Text + "|" + string.Join("|", dialog.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+                last = dialog;
+                if (++next == replies.Length) timer.Stop();
+                seen += dialog.Text + "|" + string.Join("|", dialog.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
                     .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(dialog)));
-                reply(dialog);
+                replies[next - 1](dialog);
             };
             timer.Start();
             try

@@ -130,19 +130,31 @@ namespace dalrimex.Tests
             xml.Append("</Alarm></Table>");
             string path = Path.Combine(Path.GetTempPath(), "dalrimex-params.xml");
             File.WriteAllText(path, xml.ToString());
+            Action<Form> open = dialog =>
+            {
+                dialog.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && !c.Text.Contains("*")).Text = path;
+                dialog.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+            };
             using (Window w = new Window())
             {
-                w.Answer("button107_Click", dialog =>
-                {
-                    dialog.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.Text == "").Text = path;
-                    dialog.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
-                });
+                w.Answer("button107_Click", open);
                 Assert.Equal(4, w.List("bhcs_list").Columns.Count);
                 Assert.Equal(new[] { "Y", "P1", "1.5", "V" }, w.List("bhcs_list").Items[1].SubItems.Cast<ListViewItem.ListViewSubItem>().Take(4).Select(s => s.Text));
                 Assert.Equal("P55", w.Cell("bhcs_list", 55, 1));
                 Assert.Equal(" ", w.Cell("bhcs_list", 47, 2));
                 Assert.Equal(48, w.List("gjcs_list").Items.Count);
                 Assert.Equal("A47", w.Cell("gjcs_list", 47, 1));
+
+                // A file that is not well-formed, and one with too few rows, leave both tables as
+                // they were.
+                foreach (string wrong in new[] { "<Table><Protect>" + Row(0, "P"), "<Table><Protect>" + Row(0, "P") + "</Protect></Table>" })
+                {
+                    File.WriteAllText(path, wrong);
+                    Assert.Contains("默认保护参数有误,请核对！", w.Answer("button107_Click", open, Window.Ok));
+                    Assert.Equal(new[] { "Y", "P1", "1.5", "V" }, w.List("bhcs_list").Items[1].SubItems.Cast<ListViewItem.ListViewSubItem>().Take(4).Select(s => s.Text));
+                    Assert.Equal(4, w.List("gjcs_list").Columns.Count);
+                    Assert.Equal("A47", w.Cell("gjcs_list", 47, 1));
+                }
             }
         }
 
@@ -195,7 +207,7 @@ namespace dalrimex.Tests
         }
 
         [Fact]
-        public void Writes_AreRefusedBeforeAnyReadOrImport()
+        public void Writes_AreRefusedBeforeAnyReadOrImportAndWithAValueThatIsNoNumber()
         {
             using (Window w = new Window())
             {
