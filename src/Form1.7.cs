@@ -646,8 +646,9 @@ namespace dalrimex
             richTextBox1.Text = "默认语言:中文[简体]\r\n协议:普通协议\r\n\r\n";
             string filepath = Application.StartupPath + "\\set.txt";
             // set.txt must already exist with at least three lines or the indexing throws; lines
-            // beyond the third are written back unchanged.
-            string[] str = File.ReadAllLines(filepath, Encoding.Default);
+            // beyond the third are written back unchanged. It is read as UTF-8, the encoding that
+            // WriteAllLines writes and the start reads.
+            string[] str = File.ReadAllLines(filepath, Encoding.UTF8);
             str[0] = comboBox5.Text.Trim();
             str[1] = comboBox8.Text.Trim();
             str[2] = comboBox4.Text.Trim();
@@ -848,23 +849,25 @@ namespace dalrimex
         public static System.Data.DataSet ExcelToDataSet(string filename)
         {
             //Excel的连接
-            OleDbConnectionStringBuilder conBuilder = new OleDbConnectionStringBuilder("Provider=Microsoft.ACE.OLEDB.12.0;Extended Properties=Excel 12.0;HDR=YES;IMEX=1");
+            // The extended properties are quoted, so that HDR and IMEX reach the Excel driver.
+            OleDbConnectionStringBuilder conBuilder = new OleDbConnectionStringBuilder("Provider=Microsoft.ACE.OLEDB.12.0;Extended Properties=\"Excel 12.0;HDR=YES;IMEX=1\"");
             conBuilder.DataSource = filename;
             string strCon = conBuilder.ConnectionString;
-            OleDbConnection myConn = new OleDbConnection(strCon);
+            using (OleDbConnection myConn = new OleDbConnection(strCon))
+            {
+                //Excel的查询sql
+                string strCom = " SELECT * FROM [Sheet1$]";
+                myConn.Open();
 
-            //Excel的查询sql
-            string strCom = " SELECT * FROM [Sheet1$]";
-            // The connection is not in a using block, so an exception from Open or Fill skips the
-            // Close call.
-            myConn.Open();
-
-            //填充数据集
-            OleDbDataAdapter myCommand = new OleDbDataAdapter(strCom, myConn);
-            System.Data.DataSet myDataSet = new System.Data.DataSet();
-            myCommand.Fill(myDataSet);
-            myConn.Close();
-            return myDataSet;
+                //填充数据集
+                using (OleDbDataAdapter myCommand = new OleDbDataAdapter(strCom, myConn))
+                {
+                    System.Data.DataSet myDataSet = new System.Data.DataSet();
+                    myCommand.Fill(myDataSet);
+                    myConn.Close();
+                    return myDataSet;
+                }
+            }
         }
     }
 }
