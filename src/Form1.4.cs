@@ -89,11 +89,11 @@ namespace dalrimex
 
                 }
 
-                // When cs_9 is exactly 5 neither branch returns, so the last attempt falls through
-                // to the read loop even if fewer than 5 bytes arrived.
+                // At cs_9 = 5 the last attempt without a reply is reported as failed and the
+                // write timer is stopped.
                 cs_9_1 = cs_9;
 
-                if (rs232_njy.BytesToRead < 5 && cs_9 > 5)
+                if (rs232_njy.BytesToRead < 5 && cs_9 >= 5)
                 {
                     richTextBox2.Text = richTextBox2.Text + ming + ccgg + "，" + cs_9.ToString() + timess + "\r\n";
                     if (checkBox4.Checked == true)

@@ -396,7 +396,7 @@ namespace dalrimex
                 button90.Visible = button91.Visible = button92.Visible = true;
                 checkBox3.Visible = checkBox4.Visible = true;
                 textBox15.Visible = textBox11.Visible = button115.Visible = true;
-                checkBox9.Visible = button93.Visible = true;
+                checkBox9.Visible = button2.Visible = true;
                 button172.Visible = true;
             }
             else

@@ -1023,7 +1023,7 @@ namespace dalrimex
                     hhss2 = cs_txs_buf[i].ToString("X2");
                     hhss = hhss + hhss2 + " ";
                 }
-                cs_9[40] = 1;
+                cs_9[41] = 1;
                 // On the last step, the skip mark only suppresses the send. It does not return, so
                 // the comparison and the stop below always run once this step is reached.
                 if (cs_setall[42] != 0xffff)
