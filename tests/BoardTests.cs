@@ -114,7 +114,10 @@ namespace dalrimex.Tests
                 Assert.True(w.Get<Timer>("timer_bccs").Enabled);
                 w.Control("textBox49").Text = "";
                 Assert.Contains("单体过放保护有误,请核对！", w.Answer("button102_Click", Window.Ok));
+                w.Control("comboBox10").Text = "";
+                Assert.Contains("通讯有误！请检查通讯线路。", w.Answer("button102_Click", Window.Ok));
                 Assert.True(w.Get<Timer>("timer_bccs").Enabled);
+                w.Control("comboBox10").Text = "10";
                 w.Control("textBox49").Text = "2.6";
                 w.Call("timer_bccs_Tick");
                 Assert.Equal("2.6", w.Cell("bhcs_list", 4, 2));
@@ -175,13 +178,6 @@ namespace dalrimex.Tests
                 w.Call("timer_readbhcs_Tick");
                 Assert.Equal(Enumerable.Range(1, 5).Select(n => "读取单体过充保护失败，" + n + "次"), w.Text("richTextBox2").Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries));
                 Assert.False(w.Get<Timer>("timer_readbhcs").Enabled);
-
-                w.Control("comboBox10").Text = "";
-                w.Set("read_bhcs_flog", 1);
-                w.Get<Timer>("timer_readbhcs").Enabled = true;
-                Assert.Contains("通讯有误！请检查通讯线路。", w.Answer("timer_readbhcs_Tick", Window.Ok));
-                Assert.False(w.Get<Timer>("timer_readbhcs").Enabled);
-                Assert.Equal(1, w.Get<int>("read_bhcs_flog"));
             }
         }
     }

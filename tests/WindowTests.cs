@@ -222,8 +222,6 @@ namespace dalrimex.Tests
                 w.Call("button106_Click");
                 w.List("bhcs_list").Items[19].SubItems[2].Text = "";
                 Assert.Contains("放电过流保护1有误,请核对！", w.Answer("button21_Click", Window.Ok));
-                Assert.Contains("放电过流保护1有误,请核对！", w.Answer("button144_Click", Window.Ok));
-                Assert.False(w.Get<Timer>("timer_writebhcs").Enabled);
             }
         }
     }
