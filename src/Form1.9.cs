@@ -38,8 +38,8 @@ namespace dalrimex
             cs_txs_buf[0] = baotou;
             // The address comes from the text of comboBox10. Empty or non-numeric text stops the
             // sequence with the communication error message, once.
-            // The cast to byte keeps only the low 8 bits, so 300 becomes 44.
             if (!addr_ok(timer_readbhcs)) return;
+            // The cast to byte keeps only the low 8 bits, so 300 becomes 44.
             cs_txs_buf[1] = (byte)(Convert.ToInt16(comboBox10.Text.Trim()));
             cs_txs_buf[2] = 0x06;
             cs_txs_buf[3] = 0x00;

@@ -24,10 +24,11 @@ namespace dalrimex
             bytes[0] = baotou;
             // This parse runs before any step. Text that is not a whole number or is outside the
             // Int16 range stops the sequence with the communication error message, before the
-            // counter moves. A value above 255 does not fit
+            // counter moves.
+            if (!addr_ok(timer_writebhcs)) return;
+            // A value above 255 does not fit
             // the byte cast; in the default unchecked context only the low 8 bits are kept, so 256
             // gives 0.
-            if (!addr_ok(timer_writebhcs)) return;
             bytes[1] = (byte)System.Convert.ToInt16(comboBox10.Text.Trim());
             // Byte 3 equals the number of bytes between it and the checksum: 2 in the eight-byte
             // frame. Steps 38 to 43 set it to 3 because they add a sub-index byte.
