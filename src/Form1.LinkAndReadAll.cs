@@ -148,12 +148,12 @@ namespace dalrimex
                     // branches store 126 as the header byte.
                     if (baotou_set == 0)
                     {
-                        baotou = (byte)126;
+                        baotou = 126;
                         baotou_set = 1;
                     }
                     else if (baotou_set == 1)
                     {
-                        baotou = (byte)126;
+                        baotou = 126;
                         baotou_set = 0;
                     }
                     // start_flag is cleared so that code reading it sees the link as not yet

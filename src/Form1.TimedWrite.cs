@@ -47,7 +47,7 @@ namespace dalrimex
             if (writebhcs_flog == 1)
             {
                 writebhcs_flog += 1;
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[1].SubItems[2].Text.Trim()) * 1000;
+                num5 = System.Convert.ToDouble(bhcs_list.Items[1].SubItems[2].Text.Trim()) * 1000;
                 // Math.Round rounds halves to even by default, so 2.5 becomes 2 and 3.5 becomes 4.
                 num5 = System.Math.Round(num5);
                 // The high byte fits only while the scaled value stays below 65536. Worked
@@ -78,14 +78,14 @@ namespace dalrimex
                 cs_9[0] = 1;
                 // The status text is the language prefix followed by column 1 of the same row the
                 // value came from.
-                baohucs_write(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[1].SubItems[1].Text.Trim(), cs_9[0]);
+                baohucs_write(send_id, str4 + bhcs_list.Items[1].SubItems[1].Text.Trim(), cs_9[0]);
             }
             else if (writebhcs_flog == 2)
             {
                 writebhcs_flog += 1;
                 // No scaling is applied here, so the entry is sent as a rounded whole number: 12.6
                 // goes out as 13.
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[2].SubItems[2].Text.Trim());
+                num5 = System.Convert.ToDouble(bhcs_list.Items[2].SubItems[2].Text.Trim());
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -101,12 +101,12 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[1] = 1;
-                baohucs_write(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[2].SubItems[1].Text.Trim(), cs_9[1]);
+                baohucs_write(send_id, str4 + bhcs_list.Items[2].SubItems[1].Text.Trim(), cs_9[1]);
             }
             else if (writebhcs_flog == 3)
             {
                 writebhcs_flog += 1;
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[3].SubItems[2].Text.Trim()) * 1000;
+                num5 = System.Convert.ToDouble(bhcs_list.Items[3].SubItems[2].Text.Trim()) * 1000;
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -122,12 +122,12 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[2] = 1;
-                baohucs_write(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[3].SubItems[1].Text.Trim(), cs_9[2]);
+                baohucs_write(send_id, str4 + bhcs_list.Items[3].SubItems[1].Text.Trim(), cs_9[2]);
             }
             else if (writebhcs_flog == 4)
             {
                 writebhcs_flog += 1;
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[4].SubItems[2].Text.Trim()) * 1000;
+                num5 = System.Convert.ToDouble(bhcs_list.Items[4].SubItems[2].Text.Trim()) * 1000;
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -143,12 +143,12 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[3] = 1;
-                baohucs_write(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[4].SubItems[1].Text.Trim(), cs_9[3]);
+                baohucs_write(send_id, str4 + bhcs_list.Items[4].SubItems[1].Text.Trim(), cs_9[3]);
             }
             else if (writebhcs_flog == 5)
             {
                 writebhcs_flog += 1;
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[5].SubItems[2].Text.Trim());
+                num5 = System.Convert.ToDouble(bhcs_list.Items[5].SubItems[2].Text.Trim());
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -164,12 +164,12 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[4] = 1;
-                baohucs_write(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[5].SubItems[1].Text.Trim(), cs_9[4]);
+                baohucs_write(send_id, str4 + bhcs_list.Items[5].SubItems[1].Text.Trim(), cs_9[4]);
             }
             else if (writebhcs_flog == 6)
             {
                 writebhcs_flog += 1;
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[6].SubItems[2].Text.Trim()) * 1000;
+                num5 = System.Convert.ToDouble(bhcs_list.Items[6].SubItems[2].Text.Trim()) * 1000;
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -185,14 +185,14 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[5] = 1;
-                baohucs_write(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[6].SubItems[1].Text.Trim(), cs_9[5]);
+                baohucs_write(send_id, str4 + bhcs_list.Items[6].SubItems[1].Text.Trim(), cs_9[5]);
             }
             else if (writebhcs_flog == 7)
             {
                 writebhcs_flog += 1;
                 // Step 7 reads row 8 because row 7 is skipped. From here the row index is the step
                 // number plus 1. A row scaled by 100 keeps two decimals: 1.25 becomes 125.
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[8].SubItems[2].Text.Trim()) * 100;
+                num5 = System.Convert.ToDouble(bhcs_list.Items[8].SubItems[2].Text.Trim()) * 100;
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -208,12 +208,12 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[6] = 1;
-                baohucs_write(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[8].SubItems[1].Text.Trim(), cs_9[6]);
+                baohucs_write(send_id, str4 + bhcs_list.Items[8].SubItems[1].Text.Trim(), cs_9[6]);
             }
             else if (writebhcs_flog == 8)
             {
                 writebhcs_flog += 1;
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[9].SubItems[2].Text.Trim());
+                num5 = System.Convert.ToDouble(bhcs_list.Items[9].SubItems[2].Text.Trim());
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -229,12 +229,12 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[7] = 1;
-                baohucs_write(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[9].SubItems[1].Text.Trim(), cs_9[7]);
+                baohucs_write(send_id, str4 + bhcs_list.Items[9].SubItems[1].Text.Trim(), cs_9[7]);
             }
             else if (writebhcs_flog == 9)
             {
                 writebhcs_flog += 1;
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[10].SubItems[2].Text.Trim()) * 100;
+                num5 = System.Convert.ToDouble(bhcs_list.Items[10].SubItems[2].Text.Trim()) * 100;
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -250,12 +250,12 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[8] = 1;
-                baohucs_write(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[10].SubItems[1].Text.Trim(), cs_9[8]);
+                baohucs_write(send_id, str4 + bhcs_list.Items[10].SubItems[1].Text.Trim(), cs_9[8]);
             }
             else if (writebhcs_flog == 10)
             {
                 writebhcs_flog += 1;
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[11].SubItems[2].Text.Trim()) * 100;
+                num5 = System.Convert.ToDouble(bhcs_list.Items[11].SubItems[2].Text.Trim()) * 100;
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -271,12 +271,12 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[9] = 1;
-                baohucs_write(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[11].SubItems[1].Text.Trim(), cs_9[9]);
+                baohucs_write(send_id, str4 + bhcs_list.Items[11].SubItems[1].Text.Trim(), cs_9[9]);
             }
             else if (writebhcs_flog == 11)
             {
                 writebhcs_flog += 1;
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[12].SubItems[2].Text.Trim());
+                num5 = System.Convert.ToDouble(bhcs_list.Items[12].SubItems[2].Text.Trim());
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -292,12 +292,12 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[10] = 1;
-                baohucs_write(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[12].SubItems[1].Text.Trim(), cs_9[10]);
+                baohucs_write(send_id, str4 + bhcs_list.Items[12].SubItems[1].Text.Trim(), cs_9[10]);
             }
             else if (writebhcs_flog == 12)
             {
                 writebhcs_flog += 1;
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[13].SubItems[2].Text.Trim()) * 100;
+                num5 = System.Convert.ToDouble(bhcs_list.Items[13].SubItems[2].Text.Trim()) * 100;
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -313,12 +313,12 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[11] = 1;
-                baohucs_write(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[13].SubItems[1].Text.Trim(), cs_9[11]);
+                baohucs_write(send_id, str4 + bhcs_list.Items[13].SubItems[1].Text.Trim(), cs_9[11]);
             }
             else if (writebhcs_flog == 13)
             {
                 writebhcs_flog += 1;
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[14].SubItems[2].Text.Trim()) * 100;
+                num5 = System.Convert.ToDouble(bhcs_list.Items[14].SubItems[2].Text.Trim()) * 100;
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -334,12 +334,12 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[12] = 1;
-                baohucs_write(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[14].SubItems[1].Text.Trim(), cs_9[12]);
+                baohucs_write(send_id, str4 + bhcs_list.Items[14].SubItems[1].Text.Trim(), cs_9[12]);
             }
             else if (writebhcs_flog == 14)
             {
                 writebhcs_flog += 1;
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[15].SubItems[2].Text.Trim());
+                num5 = System.Convert.ToDouble(bhcs_list.Items[15].SubItems[2].Text.Trim());
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -355,13 +355,13 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[13] = 1;
-                baohucs_write(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[15].SubItems[1].Text.Trim(), cs_9[13]);
+                baohucs_write(send_id, str4 + bhcs_list.Items[15].SubItems[1].Text.Trim(), cs_9[13]);
             }
             else if (writebhcs_flog == 15)
             {
                 writebhcs_flog += 1;
                 // Row 16 is skipped, so from step 15 the row index is the step number plus 2.
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[17].SubItems[2].Text.Trim()) * 100;
+                num5 = System.Convert.ToDouble(bhcs_list.Items[17].SubItems[2].Text.Trim()) * 100;
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -377,14 +377,14 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[14] = 1;
-                baohucs_write(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[17].SubItems[1].Text.Trim(), cs_9[14]);
+                baohucs_write(send_id, str4 + bhcs_list.Items[17].SubItems[1].Text.Trim(), cs_9[14]);
             }
             else if (writebhcs_flog == 16)
             {
                 writebhcs_flog += 1;
                 // Multiplying by 1 leaves the entry as it is, so it is sent as a rounded whole
                 // number.
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[18].SubItems[2].Text.Trim()) * 1;
+                num5 = System.Convert.ToDouble(bhcs_list.Items[18].SubItems[2].Text.Trim()) * 1;
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -400,12 +400,12 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[15] = 1;
-                baohucs_write(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[18].SubItems[1].Text.Trim(), cs_9[15]);
+                baohucs_write(send_id, str4 + bhcs_list.Items[18].SubItems[1].Text.Trim(), cs_9[15]);
             }
             else if (writebhcs_flog == 17)
             {
                 writebhcs_flog += 1;
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[19].SubItems[2].Text.Trim()) * 100;
+                num5 = System.Convert.ToDouble(bhcs_list.Items[19].SubItems[2].Text.Trim()) * 100;
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -421,12 +421,12 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[16] = 1;
-                baohucs_write(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[19].SubItems[1].Text.Trim(), cs_9[16]);
+                baohucs_write(send_id, str4 + bhcs_list.Items[19].SubItems[1].Text.Trim(), cs_9[16]);
             }
             else if (writebhcs_flog == 18)
             {
                 writebhcs_flog += 1;
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[20].SubItems[2].Text.Trim()) * 1;
+                num5 = System.Convert.ToDouble(bhcs_list.Items[20].SubItems[2].Text.Trim()) * 1;
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -442,12 +442,12 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[17] = 1;
-                baohucs_write(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[20].SubItems[1].Text.Trim(), cs_9[17]);
+                baohucs_write(send_id, str4 + bhcs_list.Items[20].SubItems[1].Text.Trim(), cs_9[17]);
             }
             else if (writebhcs_flog == 19)
             {
                 writebhcs_flog += 1;
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[21].SubItems[2].Text.Trim()) * 100;
+                num5 = System.Convert.ToDouble(bhcs_list.Items[21].SubItems[2].Text.Trim()) * 100;
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -463,12 +463,12 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[18] = 1;
-                baohucs_write(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[21].SubItems[1].Text.Trim(), cs_9[18]);
+                baohucs_write(send_id, str4 + bhcs_list.Items[21].SubItems[1].Text.Trim(), cs_9[18]);
             }
             else if (writebhcs_flog == 20)
             {
                 writebhcs_flog += 1;
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[22].SubItems[2].Text.Trim()) * 1;
+                num5 = System.Convert.ToDouble(bhcs_list.Items[22].SubItems[2].Text.Trim()) * 1;
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -484,12 +484,12 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[19] = 1;
-                baohucs_write(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[22].SubItems[1].Text.Trim(), cs_9[19]);
+                baohucs_write(send_id, str4 + bhcs_list.Items[22].SubItems[1].Text.Trim(), cs_9[19]);
             }
             else if (writebhcs_flog == 21)
             {
                 writebhcs_flog += 1;
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[23].SubItems[2].Text.Trim()) * 100;
+                num5 = System.Convert.ToDouble(bhcs_list.Items[23].SubItems[2].Text.Trim()) * 100;
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -505,12 +505,12 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[20] = 1;
-                baohucs_write(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[23].SubItems[1].Text.Trim(), cs_9[20]);
+                baohucs_write(send_id, str4 + bhcs_list.Items[23].SubItems[1].Text.Trim(), cs_9[20]);
             }
             else if (writebhcs_flog == 22)
             {
                 writebhcs_flog += 1;
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[24].SubItems[2].Text.Trim()) * 1;
+                num5 = System.Convert.ToDouble(bhcs_list.Items[24].SubItems[2].Text.Trim()) * 1;
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -526,7 +526,7 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[21] = 1;
-                baohucs_write(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[24].SubItems[1].Text.Trim(), cs_9[21]);
+                baohucs_write(send_id, str4 + bhcs_list.Items[24].SubItems[1].Text.Trim(), cs_9[21]);
             }
             else if (writebhcs_flog == 23)
             {
@@ -534,7 +534,7 @@ namespace dalrimex
                 // Row 25 is skipped, so from step 23 the row index is the step number plus 3. The
                 // entry is offset by 50 before sending: -20 goes out as 30 and 25 as 75. An entry
                 // below -50 gives a negative value that the two-byte split cannot hold.
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[26].SubItems[2].Text.Trim()) * 1 + 50;
+                num5 = System.Convert.ToDouble(bhcs_list.Items[26].SubItems[2].Text.Trim()) * 1 + 50;
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -550,12 +550,12 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[22] = 1;
-                baohucs_write(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[26].SubItems[1].Text.Trim(), cs_9[22]);
+                baohucs_write(send_id, str4 + bhcs_list.Items[26].SubItems[1].Text.Trim(), cs_9[22]);
             }
             else if (writebhcs_flog == 24)
             {
                 writebhcs_flog += 1;
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[27].SubItems[2].Text.Trim()) * 1;
+                num5 = System.Convert.ToDouble(bhcs_list.Items[27].SubItems[2].Text.Trim()) * 1;
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -571,12 +571,12 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[23] = 1;
-                baohucs_write(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[27].SubItems[1].Text.Trim(), cs_9[23]);
+                baohucs_write(send_id, str4 + bhcs_list.Items[27].SubItems[1].Text.Trim(), cs_9[23]);
             }
             else if (writebhcs_flog == 25)
             {
                 writebhcs_flog += 1;
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[28].SubItems[2].Text.Trim()) * 1 + 50;
+                num5 = System.Convert.ToDouble(bhcs_list.Items[28].SubItems[2].Text.Trim()) * 1 + 50;
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -592,12 +592,12 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[24] = 1;
-                baohucs_write(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[28].SubItems[1].Text.Trim(), cs_9[24]);
+                baohucs_write(send_id, str4 + bhcs_list.Items[28].SubItems[1].Text.Trim(), cs_9[24]);
             }
             else if (writebhcs_flog == 26)
             {
                 writebhcs_flog += 1;
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[29].SubItems[2].Text.Trim()) * 1 + 50;
+                num5 = System.Convert.ToDouble(bhcs_list.Items[29].SubItems[2].Text.Trim()) * 1 + 50;
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -613,12 +613,12 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[25] = 1;
-                baohucs_write(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[29].SubItems[1].Text.Trim(), cs_9[25]);
+                baohucs_write(send_id, str4 + bhcs_list.Items[29].SubItems[1].Text.Trim(), cs_9[25]);
             }
             else if (writebhcs_flog == 27)
             {
                 writebhcs_flog += 1;
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[30].SubItems[2].Text.Trim()) * 1;
+                num5 = System.Convert.ToDouble(bhcs_list.Items[30].SubItems[2].Text.Trim()) * 1;
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -634,12 +634,12 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[26] = 1;
-                baohucs_write(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[30].SubItems[1].Text.Trim(), cs_9[26]);
+                baohucs_write(send_id, str4 + bhcs_list.Items[30].SubItems[1].Text.Trim(), cs_9[26]);
             }
             else if (writebhcs_flog == 28)
             {
                 writebhcs_flog += 1;
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[31].SubItems[2].Text.Trim()) * 1 + 50;
+                num5 = System.Convert.ToDouble(bhcs_list.Items[31].SubItems[2].Text.Trim()) * 1 + 50;
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -655,12 +655,12 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[27] = 1;
-                baohucs_write(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[31].SubItems[1].Text.Trim(), cs_9[27]);
+                baohucs_write(send_id, str4 + bhcs_list.Items[31].SubItems[1].Text.Trim(), cs_9[27]);
             }
             else if (writebhcs_flog == 29)
             {
                 writebhcs_flog += 1;
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[32].SubItems[2].Text.Trim()) * 1 + 50;
+                num5 = System.Convert.ToDouble(bhcs_list.Items[32].SubItems[2].Text.Trim()) * 1 + 50;
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -676,12 +676,12 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[28] = 1;
-                baohucs_write(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[32].SubItems[1].Text.Trim(), cs_9[28]);
+                baohucs_write(send_id, str4 + bhcs_list.Items[32].SubItems[1].Text.Trim(), cs_9[28]);
             }
             else if (writebhcs_flog == 30)
             {
                 writebhcs_flog += 1;
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[33].SubItems[2].Text.Trim()) * 1;
+                num5 = System.Convert.ToDouble(bhcs_list.Items[33].SubItems[2].Text.Trim()) * 1;
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -697,12 +697,12 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[29] = 1;
-                baohucs_write(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[33].SubItems[1].Text.Trim(), cs_9[29]);
+                baohucs_write(send_id, str4 + bhcs_list.Items[33].SubItems[1].Text.Trim(), cs_9[29]);
             }
             else if (writebhcs_flog == 31)
             {
                 writebhcs_flog += 1;
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[34].SubItems[2].Text.Trim()) * 1 + 50;
+                num5 = System.Convert.ToDouble(bhcs_list.Items[34].SubItems[2].Text.Trim()) * 1 + 50;
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -718,12 +718,12 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[30] = 1;
-                baohucs_write(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[34].SubItems[1].Text.Trim(), cs_9[30]);
+                baohucs_write(send_id, str4 + bhcs_list.Items[34].SubItems[1].Text.Trim(), cs_9[30]);
             }
             else if (writebhcs_flog == 32)
             {
                 writebhcs_flog += 1;
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[35].SubItems[2].Text.Trim()) * 1 + 50;
+                num5 = System.Convert.ToDouble(bhcs_list.Items[35].SubItems[2].Text.Trim()) * 1 + 50;
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -739,12 +739,12 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[31] = 1;
-                baohucs_write(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[35].SubItems[1].Text.Trim(), cs_9[31]);
+                baohucs_write(send_id, str4 + bhcs_list.Items[35].SubItems[1].Text.Trim(), cs_9[31]);
             }
             else if (writebhcs_flog == 33)
             {
                 writebhcs_flog += 1;
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[36].SubItems[2].Text.Trim()) * 1;
+                num5 = System.Convert.ToDouble(bhcs_list.Items[36].SubItems[2].Text.Trim()) * 1;
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -760,12 +760,12 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[32] = 1;
-                baohucs_write(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[36].SubItems[1].Text.Trim(), cs_9[32]);
+                baohucs_write(send_id, str4 + bhcs_list.Items[36].SubItems[1].Text.Trim(), cs_9[32]);
             }
             else if (writebhcs_flog == 34)
             {
                 writebhcs_flog += 1;
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[37].SubItems[2].Text.Trim()) * 1 + 50;
+                num5 = System.Convert.ToDouble(bhcs_list.Items[37].SubItems[2].Text.Trim()) * 1 + 50;
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -781,12 +781,12 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[33] = 1;
-                baohucs_write(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[37].SubItems[1].Text.Trim(), cs_9[33]);
+                baohucs_write(send_id, str4 + bhcs_list.Items[37].SubItems[1].Text.Trim(), cs_9[33]);
             }
             else if (writebhcs_flog == 35)
             {
                 writebhcs_flog += 1;
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[38].SubItems[2].Text.Trim()) * 1 + 50;
+                num5 = System.Convert.ToDouble(bhcs_list.Items[38].SubItems[2].Text.Trim()) * 1 + 50;
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -805,12 +805,12 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[31] = 1;
-                baohucs_write(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[38].SubItems[1].Text.Trim(), cs_9[31]);
+                baohucs_write(send_id, str4 + bhcs_list.Items[38].SubItems[1].Text.Trim(), cs_9[31]);
             }
             else if (writebhcs_flog == 36)
             {
                 writebhcs_flog += 1;
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[39].SubItems[2].Text.Trim()) * 1;
+                num5 = System.Convert.ToDouble(bhcs_list.Items[39].SubItems[2].Text.Trim()) * 1;
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -826,12 +826,12 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[32] = 1;
-                baohucs_write(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[39].SubItems[1].Text.Trim(), cs_9[32]);
+                baohucs_write(send_id, str4 + bhcs_list.Items[39].SubItems[1].Text.Trim(), cs_9[32]);
             }
             else if (writebhcs_flog == 37)
             {
                 writebhcs_flog += 1;
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[40].SubItems[2].Text.Trim()) * 1 + 50;
+                num5 = System.Convert.ToDouble(bhcs_list.Items[40].SubItems[2].Text.Trim()) * 1 + 50;
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -847,12 +847,12 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[33] = 1;
-                baohucs_write(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[40].SubItems[1].Text.Trim(), cs_9[33]);
+                baohucs_write(send_id, str4 + bhcs_list.Items[40].SubItems[1].Text.Trim(), cs_9[33]);
             }
             else if (writebhcs_flog == 38)
             {
                 writebhcs_flog += 1;
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[41].SubItems[2].Text.Trim()) * 1 + 50;
+                num5 = System.Convert.ToDouble(bhcs_list.Items[41].SubItems[2].Text.Trim()) * 1 + 50;
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -880,14 +880,14 @@ namespace dalrimex
                 cs_9[31] = 1;
                 // Nine-byte frames go through baohucs_write2; the eight-byte ones use
                 // baohucs_write.
-                baohucs_write2(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[41].SubItems[1].Text.Trim(), cs_9[31]);
+                baohucs_write2(send_id, str4 + bhcs_list.Items[41].SubItems[1].Text.Trim(), cs_9[31]);
 
             }
             else if (writebhcs_flog == 39)
             {
                 writebhcs_flog += 1;
 
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[42].SubItems[2].Text.Trim()) * 1;
+                num5 = System.Convert.ToDouble(bhcs_list.Items[42].SubItems[2].Text.Trim()) * 1;
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -906,12 +906,12 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[32] = 1;
-                baohucs_write2(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[42].SubItems[1].Text.Trim(), cs_9[32]);
+                baohucs_write2(send_id, str4 + bhcs_list.Items[42].SubItems[1].Text.Trim(), cs_9[32]);
             }
             else if (writebhcs_flog == 40)
             {
                 writebhcs_flog += 1;
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[43].SubItems[2].Text.Trim()) * 1 + 50;
+                num5 = System.Convert.ToDouble(bhcs_list.Items[43].SubItems[2].Text.Trim()) * 1 + 50;
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -930,12 +930,12 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[33] = 1;
-                baohucs_write2(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[43].SubItems[1].Text.Trim(), cs_9[33]);
+                baohucs_write2(send_id, str4 + bhcs_list.Items[43].SubItems[1].Text.Trim(), cs_9[33]);
             }
             else if (writebhcs_flog == 41)
             {
                 writebhcs_flog += 1;
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[44].SubItems[2].Text.Trim()) * 1 + 50;
+                num5 = System.Convert.ToDouble(bhcs_list.Items[44].SubItems[2].Text.Trim()) * 1 + 50;
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -954,12 +954,12 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[31] = 1;
-                baohucs_write2(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[44].SubItems[1].Text.Trim(), cs_9[31]);
+                baohucs_write2(send_id, str4 + bhcs_list.Items[44].SubItems[1].Text.Trim(), cs_9[31]);
             }
             else if (writebhcs_flog == 42)
             {
                 writebhcs_flog += 1;
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[45].SubItems[2].Text.Trim()) * 1;
+                num5 = System.Convert.ToDouble(bhcs_list.Items[45].SubItems[2].Text.Trim()) * 1;
 
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
@@ -979,12 +979,12 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[32] = 1;
-                baohucs_write2(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[45].SubItems[1].Text.Trim(), cs_9[32]);
+                baohucs_write2(send_id, str4 + bhcs_list.Items[45].SubItems[1].Text.Trim(), cs_9[32]);
             }
             else if (writebhcs_flog == 43)
             {
                 writebhcs_flog += 1;
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[46].SubItems[2].Text.Trim()) * 1 + 50;
+                num5 = System.Convert.ToDouble(bhcs_list.Items[46].SubItems[2].Text.Trim()) * 1 + 50;
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -1003,7 +1003,7 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[33] = 1;
-                baohucs_write2(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[46].SubItems[1].Text.Trim(), cs_9[33]);
+                baohucs_write2(send_id, str4 + bhcs_list.Items[46].SubItems[1].Text.Trim(), cs_9[33]);
             }
             else if (writebhcs_flog == 35 + bh_n)
             {
@@ -1015,7 +1015,7 @@ namespace dalrimex
                 // branch, so the sequence stops there with the timer still running.
                 writebhcs_flog += 1;
                 // Scaled by 1000 like step 1, so 3.65 is sent as 3650, which is 0E 42.
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[39 + bh_n].SubItems[2].Text.Trim()) * 1000;
+                num5 = System.Convert.ToDouble(bhcs_list.Items[39 + bh_n].SubItems[2].Text.Trim()) * 1000;
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -1031,12 +1031,12 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[34] = 1;
-                baohucs_write(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[39 + bh_n].SubItems[1].Text.Trim(), cs_9[34]);
+                baohucs_write(send_id, str4 + bhcs_list.Items[39 + bh_n].SubItems[1].Text.Trim(), cs_9[34]);
             }
             else if (writebhcs_flog == 36 + bh_n)
             {
                 writebhcs_flog += 1;
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[40 + bh_n].SubItems[2].Text.Trim()) * 1;
+                num5 = System.Convert.ToDouble(bhcs_list.Items[40 + bh_n].SubItems[2].Text.Trim()) * 1;
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -1052,13 +1052,13 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[35] = 1;
-                baohucs_write(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[40 + bh_n].SubItems[1].Text.Trim(), cs_9[35]);
+                baohucs_write(send_id, str4 + bhcs_list.Items[40 + bh_n].SubItems[1].Text.Trim(), cs_9[35]);
             }
 
             else if (writebhcs_flog == 37 + bh_n)
             {
                 writebhcs_flog += 1;
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[41 + bh_n].SubItems[2].Text.Trim()) * 1000;
+                num5 = System.Convert.ToDouble(bhcs_list.Items[41 + bh_n].SubItems[2].Text.Trim()) * 1000;
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -1074,14 +1074,14 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[36] = 1;
-                baohucs_write(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[41 + bh_n].SubItems[1].Text.Trim(), cs_9[36]);
+                baohucs_write(send_id, str4 + bhcs_list.Items[41 + bh_n].SubItems[1].Text.Trim(), cs_9[36]);
             }
             else if (writebhcs_flog == 38 + bh_n)
             {
                 writebhcs_flog += 1;
                 // The entry is divided by 10 before rounding, so 3000 is sent as 300. 1245 becomes
                 // 124.5, which rounds to even as 124.
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[42 + bh_n].SubItems[2].Text.Trim()) / 10;
+                num5 = System.Convert.ToDouble(bhcs_list.Items[42 + bh_n].SubItems[2].Text.Trim()) / 10;
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -1097,13 +1097,13 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[37] = 1;
-                baohucs_write(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[42 + bh_n].SubItems[1].Text.Trim(), cs_9[37]);
+                baohucs_write(send_id, str4 + bhcs_list.Items[42 + bh_n].SubItems[1].Text.Trim(), cs_9[37]);
             }
             else if (writebhcs_flog == 39 + bh_n)
             {
                 writebhcs_flog += 1;
                 // No scaling; the entry is rounded to a whole number and split into two bytes.
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[43 + bh_n].SubItems[2].Text.Trim());
+                num5 = System.Convert.ToDouble(bhcs_list.Items[43 + bh_n].SubItems[2].Text.Trim());
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -1119,12 +1119,12 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[38] = 1;
-                baohucs_write(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[43 + bh_n].SubItems[1].Text.Trim(), cs_9[38]);
+                baohucs_write(send_id, str4 + bhcs_list.Items[43 + bh_n].SubItems[1].Text.Trim(), cs_9[38]);
             }
             else if (writebhcs_flog == 40 + bh_n)
             {
                 writebhcs_flog += 1;
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[44 + bh_n].SubItems[2].Text.Trim());
+                num5 = System.Convert.ToDouble(bhcs_list.Items[44 + bh_n].SubItems[2].Text.Trim());
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -1140,12 +1140,12 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[39] = 1;
-                baohucs_write(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[44 + bh_n].SubItems[1].Text.Trim(), cs_9[39]);
+                baohucs_write(send_id, str4 + bhcs_list.Items[44 + bh_n].SubItems[1].Text.Trim(), cs_9[39]);
             }
             else if (writebhcs_flog == 41 + bh_n)
             {
                 writebhcs_flog += 1;
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[45 + bh_n].SubItems[2].Text.Trim());
+                num5 = System.Convert.ToDouble(bhcs_list.Items[45 + bh_n].SubItems[2].Text.Trim());
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -1161,13 +1161,13 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[40] = 1;
-                baohucs_write(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[45 + bh_n].SubItems[1].Text.Trim(), cs_9[40]);
+                baohucs_write(send_id, str4 + bhcs_list.Items[45 + bh_n].SubItems[1].Text.Trim(), cs_9[40]);
             }
 
             else if (writebhcs_flog == 42 + bh_n)
             {
                 writebhcs_flog += 1;
-                num5 = System.Convert.ToDouble(((System.Windows.Forms.ListView)bhcs_list).Items[46 + bh_n].SubItems[2].Text.Trim());
+                num5 = System.Convert.ToDouble(bhcs_list.Items[46 + bh_n].SubItems[2].Text.Trim());
                 num5 = System.Math.Round(num5);
                 num6 = num5 / 256;
                 num7 = num5 % 256;
@@ -1185,7 +1185,7 @@ namespace dalrimex
                     send_id = send_id + str7 + " ";
                 }
                 cs_9[41] = 1;
-                baohucs_write(send_id, str4 + ((System.Windows.Forms.ListView)bhcs_list).Items[46 + bh_n].SubItems[1].Text.Trim(), cs_9[41]);
+                baohucs_write(send_id, str4 + bhcs_list.Items[46 + bh_n].SubItems[1].Text.Trim(), cs_9[41]);
 
                 // The success text appears right after the call for the last row. Nothing in this
                 // method waits for or checks a reply. As with the prefix, only the exact text

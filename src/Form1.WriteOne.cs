@@ -52,7 +52,7 @@ namespace dalrimex
 
             // label52.Text is compared untrimmed against trimmed list text, so a label with stray
             // spaces matches no branch.
-            if (label52.Text == ((ListView)bhcs_list).Items[1].SubItems[1].Text.Trim())          //最大电流 
+            if (label52.Text == bhcs_list.Items[1].SubItems[1].Text.Trim())          //最大电流 
             {
 
                 // 65535 is passed through unscaled as a sentinel, while every other value is
@@ -92,10 +92,10 @@ namespace dalrimex
                 // Each parameter marks its own slot in cs_9 before the write. The same slot value
                 // is passed into baohucs_write.
                 cs_9[0] = 1;
-                baohucs_write(send_id, text_write + ((ListView)bhcs_list).Items[1].SubItems[1].Text.Trim(), cs_9[0]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[1].SubItems[1].Text.Trim(), cs_9[0]);
 
             }
-            else if (label52.Text == ((ListView)bhcs_list).Items[2].SubItems[1].Text.Trim())          //放电电流 
+            else if (label52.Text == bhcs_list.Items[2].SubItems[1].Text.Trim())          //放电电流 
             {
 
                 // This parameter is sent without scaling, so the typed number is the raw count.
@@ -118,10 +118,10 @@ namespace dalrimex
                 }
 
                 cs_9[1] = 1;
-                baohucs_write(send_id, text_write + ((ListView)bhcs_list).Items[2].SubItems[1].Text.Trim(), cs_9[1]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[2].SubItems[1].Text.Trim(), cs_9[1]);
 
             }
-            else if (label52.Text == ((ListView)bhcs_list).Items[3].SubItems[1].Text.Trim())          //总电压
+            else if (label52.Text == bhcs_list.Items[3].SubItems[1].Text.Trim())          //总电压
             {
 
                 // Scaled by 1000 like the current limit. For example, 54.4 becomes 54400, which
@@ -145,10 +145,10 @@ namespace dalrimex
                 }
 
                 cs_9[2] = 1;
-                baohucs_write(send_id, text_write + ((ListView)bhcs_list).Items[3].SubItems[1].Text.Trim(), cs_9[2]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[3].SubItems[1].Text.Trim(), cs_9[2]);
 
             }
-            else if (label52.Text == ((ListView)bhcs_list).Items[4].SubItems[1].Text.Trim())          //单体电压 
+            else if (label52.Text == bhcs_list.Items[4].SubItems[1].Text.Trim())          //单体电压 
             {
 
                 num = Convert.ToDouble(textBox49.Text.Trim()) == 65535 ? 65535 : (Convert.ToDouble(textBox49.Text.Trim()) * 1000);
@@ -170,10 +170,10 @@ namespace dalrimex
                 }
 
                 cs_9[3] = 1;
-                baohucs_write(send_id, text_write + ((ListView)bhcs_list).Items[4].SubItems[1].Text.Trim(), cs_9[3]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[4].SubItems[1].Text.Trim(), cs_9[3]);
 
             }
-            else if (label52.Text == ((ListView)bhcs_list).Items[5].SubItems[1].Text.Trim())          //温度（°C）
+            else if (label52.Text == bhcs_list.Items[5].SubItems[1].Text.Trim())          //温度（°C）
             {
                 num = Convert.ToDouble(textBox49.Text.Trim()) == 65535 ? 65535 : (Convert.ToDouble(textBox49.Text.Trim()));
                 num = Math.Round(num);
@@ -193,10 +193,10 @@ namespace dalrimex
                 }
 
                 cs_9[4] = 1;
-                baohucs_write(send_id, text_write + ((ListView)bhcs_list).Items[5].SubItems[1].Text.Trim(), cs_9[4]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[5].SubItems[1].Text.Trim(), cs_9[4]);
 
             }
-            else if (label52.Text == ((ListView)bhcs_list).Items[6].SubItems[1].Text.Trim())          //压差
+            else if (label52.Text == bhcs_list.Items[6].SubItems[1].Text.Trim())          //压差
             {
                 num = Convert.ToDouble(textBox49.Text.Trim()) == 65535 ? 65535 : (Convert.ToDouble(textBox49.Text.Trim()) * 1000);
 
@@ -217,11 +217,11 @@ namespace dalrimex
                 }
 
                 cs_9[5] = 1;
-                baohucs_write(send_id, text_write + ((ListView)bhcs_list).Items[6].SubItems[1].Text.Trim(), cs_9[5]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[6].SubItems[1].Text.Trim(), cs_9[5]);
 
             }
 
-            else if (label52.Text == ((ListView)bhcs_list).Items[8].SubItems[1].Text.Trim())          //最大电压（V） 
+            else if (label52.Text == bhcs_list.Items[8].SubItems[1].Text.Trim())          //最大电压（V） 
             {
                 // Scaled by 100 rather than 1000. For example, 3.65 becomes 365, which goes out as
                 // 01 6D. Anything above 655.35 no longer fits two bytes.
@@ -244,11 +244,11 @@ namespace dalrimex
                 }
 
                 cs_9[6] = 1;
-                baohucs_write(send_id, text_write + ((ListView)bhcs_list).Items[8].SubItems[1].Text.Trim(), cs_9[6]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[8].SubItems[1].Text.Trim(), cs_9[6]);
 
 
             }
-            else if (label52.Text == ((ListView)bhcs_list).Items[9].SubItems[1].Text.Trim())          //最高充电电流 
+            else if (label52.Text == bhcs_list.Items[9].SubItems[1].Text.Trim())          //最高充电电流 
             {
                 num = Convert.ToDouble(textBox49.Text.Trim()) == 65535 ? 65535 : (Convert.ToDouble(textBox49.Text.Trim()));
                 num = Math.Round(num);
@@ -268,11 +268,11 @@ namespace dalrimex
                 }
 
                 cs_9[7] = 1;
-                baohucs_write(send_id, text_write + ((ListView)bhcs_list).Items[9].SubItems[1].Text.Trim(), cs_9[7]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[9].SubItems[1].Text.Trim(), cs_9[7]);
 
 
             }
-            else if (label52.Text == ((ListView)bhcs_list).Items[10].SubItems[1].Text.Trim())          //最小电压
+            else if (label52.Text == bhcs_list.Items[10].SubItems[1].Text.Trim())          //最小电压
             {
                 num = Convert.ToDouble(textBox49.Text.Trim()) == 65535 ? 65535 : (Convert.ToDouble(textBox49.Text.Trim()) * 100);
 
@@ -293,11 +293,11 @@ namespace dalrimex
                 }
 
                 cs_9[8] = 1;
-                baohucs_write(send_id, text_write + ((ListView)bhcs_list).Items[10].SubItems[1].Text.Trim(), cs_9[8]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[10].SubItems[1].Text.Trim(), cs_9[8]);
 
 
             }
-            else if (label52.Text == ((ListView)bhcs_list).Items[11].SubItems[1].Text.Trim())          //最大放电电压
+            else if (label52.Text == bhcs_list.Items[11].SubItems[1].Text.Trim())          //最大放电电压
             {
                 num = Convert.ToDouble(textBox49.Text.Trim()) == 65535 ? 65535 : (Convert.ToDouble(textBox49.Text.Trim()) * 100);
 
@@ -318,9 +318,9 @@ namespace dalrimex
                 }
 
                 cs_9[9] = 1;
-                baohucs_write(send_id, text_write + ((ListView)bhcs_list).Items[11].SubItems[1].Text.Trim(), cs_9[9]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[11].SubItems[1].Text.Trim(), cs_9[9]);
             }
-            else if (label52.Text == ((ListView)bhcs_list).Items[12].SubItems[1].Text.Trim())          //最大放电电压压差
+            else if (label52.Text == bhcs_list.Items[12].SubItems[1].Text.Trim())          //最大放电电压压差
             {
                 num = Convert.ToDouble(textBox49.Text.Trim()) == 65535 ? 65535 : (Convert.ToDouble(textBox49.Text.Trim()));
                 num = Math.Round(num);
@@ -340,9 +340,9 @@ namespace dalrimex
                 }
 
                 cs_9[10] = 1;
-                baohucs_write(send_id, text_write + ((ListView)bhcs_list).Items[12].SubItems[1].Text.Trim(), cs_9[10]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[12].SubItems[1].Text.Trim(), cs_9[10]);
             }
-            else if (label52.Text == ((ListView)bhcs_list).Items[13].SubItems[1].Text.Trim())          //放电电压压差（V）；
+            else if (label52.Text == bhcs_list.Items[13].SubItems[1].Text.Trim())          //放电电压压差（V）；
             {
                 num = Convert.ToDouble(textBox49.Text.Trim()) == 65535 ? 65535 : (Convert.ToDouble(textBox49.Text.Trim()) * 100);
 
@@ -363,9 +363,9 @@ namespace dalrimex
                 }
 
                 cs_9[11] = 1;
-                baohucs_write(send_id, text_write + ((ListView)bhcs_list).Items[13].SubItems[1].Text.Trim(), cs_9[11]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[13].SubItems[1].Text.Trim(), cs_9[11]);
             }
-            else if (label52.Text == ((ListView)bhcs_list).Items[14].SubItems[1].Text.Trim())          //充电截止电压（V）
+            else if (label52.Text == bhcs_list.Items[14].SubItems[1].Text.Trim())          //充电截止电压（V）
             {
                 num = Convert.ToDouble(textBox49.Text.Trim()) == 65535 ? 65535 : (Convert.ToDouble(textBox49.Text.Trim()) * 100);
 
@@ -386,10 +386,10 @@ namespace dalrimex
                 }
 
                 cs_9[12] = 1;
-                baohucs_write(send_id, text_write + ((ListView)bhcs_list).Items[14].SubItems[1].Text.Trim(), cs_9[12]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[14].SubItems[1].Text.Trim(), cs_9[12]);
             }
 
-            else if (label52.Text == ((ListView)bhcs_list).Items[15].SubItems[1].Text.Trim())          //放电截止电压（V）
+            else if (label52.Text == bhcs_list.Items[15].SubItems[1].Text.Trim())          //放电截止电压（V）
             {
                 num = Convert.ToDouble(textBox49.Text.Trim()) == 65535 ? 65535 : (Convert.ToDouble(textBox49.Text.Trim()));
                 num = Math.Round(num);
@@ -409,10 +409,10 @@ namespace dalrimex
                 }
 
                 cs_9[13] = 1;
-                baohucs_write(send_id, text_write + ((ListView)bhcs_list).Items[15].SubItems[1].Text.Trim(), cs_9[13]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[15].SubItems[1].Text.Trim(), cs_9[13]);
             }
 
-            else if (label52.Text == ((ListView)bhcs_list).Items[17].SubItems[1].Text.Trim())          //充电电量
+            else if (label52.Text == bhcs_list.Items[17].SubItems[1].Text.Trim())          //充电电量
             {
                 num = Convert.ToDouble(textBox49.Text.Trim()) == 65535 ? 65535 : (Convert.ToDouble(textBox49.Text.Trim()) * 100);
 
@@ -433,10 +433,10 @@ namespace dalrimex
                 }
 
                 cs_9[14] = 1;
-                baohucs_write(send_id, text_write + ((ListView)bhcs_list).Items[17].SubItems[1].Text.Trim(), cs_9[14]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[17].SubItems[1].Text.Trim(), cs_9[14]);
             }
 
-            else if (label52.Text == ((ListView)bhcs_list).Items[18].SubItems[1].Text.Trim())          //充电能量
+            else if (label52.Text == bhcs_list.Items[18].SubItems[1].Text.Trim())          //充电能量
             {
                 // Multiplying by 1 keeps the same shape as the other branches; the value is sent
                 // as typed, after rounding.
@@ -459,10 +459,10 @@ namespace dalrimex
                 }
 
                 cs_9[15] = 1;
-                baohucs_write(send_id, text_write + ((ListView)bhcs_list).Items[18].SubItems[1].Text.Trim(), cs_9[15]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[18].SubItems[1].Text.Trim(), cs_9[15]);
             }
 
-            else if (label52.Text == ((ListView)bhcs_list).Items[19].SubItems[1].Text.Trim())          //放电电量
+            else if (label52.Text == bhcs_list.Items[19].SubItems[1].Text.Trim())          //放电电量
             {
                 num = Convert.ToDouble(textBox49.Text.Trim()) == 65535 ? 65535 : (Convert.ToDouble(textBox49.Text.Trim()) * 100);
 
@@ -483,10 +483,10 @@ namespace dalrimex
                 }
 
                 cs_9[16] = 1;
-                baohucs_write(send_id, text_write + ((ListView)bhcs_list).Items[19].SubItems[1].Text.Trim(), cs_9[16]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[19].SubItems[1].Text.Trim(), cs_9[16]);
             }
 
-            else if (label52.Text == ((ListView)bhcs_list).Items[20].SubItems[1].Text.Trim())          //放电能量
+            else if (label52.Text == bhcs_list.Items[20].SubItems[1].Text.Trim())          //放电能量
             {
                 num = Convert.ToDouble(textBox49.Text.Trim()) == 65535 ? 65535 : (Convert.ToDouble(textBox49.Text.Trim()) * 1);
 
@@ -507,10 +507,10 @@ namespace dalrimex
                 }
 
                 cs_9[17] = 1;
-                baohucs_write(send_id, text_write + ((ListView)bhcs_list).Items[20].SubItems[1].Text.Trim(), cs_9[17]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[20].SubItems[1].Text.Trim(), cs_9[17]);
             }
 
-            else if (label52.Text == ((ListView)bhcs_list).Items[21].SubItems[1].Text.Trim())          //反馈电量
+            else if (label52.Text == bhcs_list.Items[21].SubItems[1].Text.Trim())          //反馈电量
             {
                 num = Convert.ToDouble(textBox49.Text.Trim()) == 65535 ? 65535 : (Convert.ToDouble(textBox49.Text.Trim()) * 100);
 
@@ -531,10 +531,10 @@ namespace dalrimex
                 }
 
                 cs_9[18] = 1;
-                baohucs_write(send_id, text_write + ((ListView)bhcs_list).Items[21].SubItems[1].Text.Trim(), cs_9[18]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[21].SubItems[1].Text.Trim(), cs_9[18]);
             }
 
-            else if (label52.Text == ((ListView)bhcs_list).Items[22].SubItems[1].Text.Trim())          //反馈能量
+            else if (label52.Text == bhcs_list.Items[22].SubItems[1].Text.Trim())          //反馈能量
             {
                 num = Convert.ToDouble(textBox49.Text.Trim()) == 65535 ? 65535 : (Convert.ToDouble(textBox49.Text.Trim()) * 1);
 
@@ -555,10 +555,10 @@ namespace dalrimex
                 }
 
                 cs_9[19] = 1;
-                baohucs_write(send_id, text_write + ((ListView)bhcs_list).Items[22].SubItems[1].Text.Trim(), cs_9[19]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[22].SubItems[1].Text.Trim(), cs_9[19]);
             }
 
-            else if (label52.Text == ((ListView)bhcs_list).Items[23].SubItems[1].Text.Trim())          //总正极反馈（≤1A）
+            else if (label52.Text == bhcs_list.Items[23].SubItems[1].Text.Trim())          //总正极反馈（≤1A）
             {
                 num = Convert.ToDouble(textBox49.Text.Trim()) == 65535 ? 65535 : (Convert.ToDouble(textBox49.Text.Trim()) * 100);
 
@@ -579,10 +579,10 @@ namespace dalrimex
                 }
 
                 cs_9[20] = 1;
-                baohucs_write(send_id, text_write + ((ListView)bhcs_list).Items[23].SubItems[1].Text.Trim(), cs_9[20]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[23].SubItems[1].Text.Trim(), cs_9[20]);
             }
 
-            else if (label52.Text == ((ListView)bhcs_list).Items[24].SubItems[1].Text.Trim())          //放电完成SOC
+            else if (label52.Text == bhcs_list.Items[24].SubItems[1].Text.Trim())          //放电完成SOC
             {
                 num = Convert.ToDouble(textBox49.Text.Trim()) == 65535 ? 65535 : (Convert.ToDouble(textBox49.Text.Trim()) * 1);
 
@@ -603,10 +603,10 @@ namespace dalrimex
                 }
 
                 cs_9[21] = 1;
-                baohucs_write(send_id, text_write + ((ListView)bhcs_list).Items[24].SubItems[1].Text.Trim(), cs_9[21]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[24].SubItems[1].Text.Trim(), cs_9[21]);
             }
 
-            else if (label52.Text == ((ListView)bhcs_list).Items[26].SubItems[1].Text.Trim())          //SOC高温压差系数（°C）
+            else if (label52.Text == bhcs_list.Items[26].SubItems[1].Text.Trim())          //SOC高温压差系数（°C）
             {
                 // The unit expects this value offset by +50, so negative inputs can be encoded.
                 // For example, -10 becomes 40 (00 28) and 25 becomes 75 (00 4B). The 65535
@@ -630,10 +630,10 @@ namespace dalrimex
                 }
 
                 cs_9[22] = 1;
-                baohucs_write(send_id, text_write + ((ListView)bhcs_list).Items[26].SubItems[1].Text.Trim(), cs_9[22]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[26].SubItems[1].Text.Trim(), cs_9[22]);
             }
 
-            else if (label52.Text == ((ListView)bhcs_list).Items[27].SubItems[1].Text.Trim())          //SOC低温压差系数（°C）
+            else if (label52.Text == bhcs_list.Items[27].SubItems[1].Text.Trim())          //SOC低温压差系数（°C）
             {
                 num = Convert.ToDouble(textBox49.Text.Trim()) == 65535 ? 65535 : (Convert.ToDouble(textBox49.Text.Trim()) * 1);
 
@@ -654,10 +654,10 @@ namespace dalrimex
                 }
 
                 cs_9[23] = 1;
-                baohucs_write(send_id, text_write + ((ListView)bhcs_list).Items[27].SubItems[1].Text.Trim(), cs_9[23]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[27].SubItems[1].Text.Trim(), cs_9[23]);
             }
 
-            else if (label52.Text == ((ListView)bhcs_list).Items[28].SubItems[1].Text.Trim())          //容量高温压差系数（°C）
+            else if (label52.Text == bhcs_list.Items[28].SubItems[1].Text.Trim())          //容量高温压差系数（°C）
             {
                 // Same +50 offset as the other temperature-coefficient rows. Inputs below -50 fall
                 // outside the encodable range.
@@ -680,10 +680,10 @@ namespace dalrimex
                 }
 
                 cs_9[24] = 1;
-                baohucs_write(send_id, text_write + ((ListView)bhcs_list).Items[28].SubItems[1].Text.Trim(), cs_9[24]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[28].SubItems[1].Text.Trim(), cs_9[24]);
             }
 
-            else if (label52.Text == ((ListView)bhcs_list).Items[29].SubItems[1].Text.Trim())          //容量低温压差系数（°C）
+            else if (label52.Text == bhcs_list.Items[29].SubItems[1].Text.Trim())          //容量低温压差系数（°C）
             {
                 num = Convert.ToDouble(textBox49.Text.Trim()) == 65535 ? 65535 : (Convert.ToDouble(textBox49.Text.Trim()) * 1 + 50);
 
@@ -704,10 +704,10 @@ namespace dalrimex
                 }
 
                 cs_9[25] = 1;
-                baohucs_write(send_id, text_write + ((ListView)bhcs_list).Items[29].SubItems[1].Text.Trim(), cs_9[25]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[29].SubItems[1].Text.Trim(), cs_9[25]);
             }
 
-            else if (label52.Text == ((ListView)bhcs_list).Items[30].SubItems[1].Text.Trim())          //最高SOC系数（价格高储能1，低储能0）
+            else if (label52.Text == bhcs_list.Items[30].SubItems[1].Text.Trim())          //最高SOC系数（价格高储能1，低储能0）
             {
                 num = Convert.ToDouble(textBox49.Text.Trim()) == 65535 ? 65535 : (Convert.ToDouble(textBox49.Text.Trim()) * 1);
 
@@ -728,10 +728,10 @@ namespace dalrimex
                 }
 
                 cs_9[26] = 1;
-                baohucs_write(send_id, text_write + ((ListView)bhcs_list).Items[30].SubItems[1].Text.Trim(), cs_9[26]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[30].SubItems[1].Text.Trim(), cs_9[26]);
             }
 
-            else if (label52.Text == ((ListView)bhcs_list).Items[31].SubItems[1].Text.Trim())          //分容量（百分点）
+            else if (label52.Text == bhcs_list.Items[31].SubItems[1].Text.Trim())          //分容量（百分点）
             {
                 // This row is sent with the same +50 offset as the temperature rows, even though
                 // its label is a percentage. For example, 10 goes out as 60 (00 3C).
@@ -754,10 +754,10 @@ namespace dalrimex
                 }
 
                 cs_9[27] = 1;
-                baohucs_write(send_id, text_write + ((ListView)bhcs_list).Items[31].SubItems[1].Text.Trim(), cs_9[27]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[31].SubItems[1].Text.Trim(), cs_9[27]);
             }
 
-            else if (label52.Text == ((ListView)bhcs_list).Items[32].SubItems[1].Text.Trim())          //满电CV保护电压
+            else if (label52.Text == bhcs_list.Items[32].SubItems[1].Text.Trim())          //满电CV保护电压
             {
                 num = Convert.ToDouble(textBox49.Text.Trim()) == 65535 ? 65535 : (Convert.ToDouble(textBox49.Text.Trim()) * 1 + 50);
 
@@ -778,10 +778,10 @@ namespace dalrimex
                 }
 
                 cs_9[28] = 1;
-                baohucs_write(send_id, text_write + ((ListView)bhcs_list).Items[32].SubItems[1].Text.Trim(), cs_9[28]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[32].SubItems[1].Text.Trim(), cs_9[28]);
             }
 
-            else if (label52.Text == ((ListView)bhcs_list).Items[33].SubItems[1].Text.Trim())          //SOC百分比
+            else if (label52.Text == bhcs_list.Items[33].SubItems[1].Text.Trim())          //SOC百分比
             {
                 num = Convert.ToDouble(textBox49.Text.Trim()) == 65535 ? 65535 : (Convert.ToDouble(textBox49.Text.Trim()) * 1);
 
@@ -802,10 +802,10 @@ namespace dalrimex
                 }
 
                 cs_9[29] = 1;
-                baohucs_write(send_id, text_write + ((ListView)bhcs_list).Items[33].SubItems[1].Text.Trim(), cs_9[29]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[33].SubItems[1].Text.Trim(), cs_9[29]);
             }
 
-            else if (label52.Text == ((ListView)bhcs_list).Items[34].SubItems[1].Text.Trim())          //CC开启_压差（V）
+            else if (label52.Text == bhcs_list.Items[34].SubItems[1].Text.Trim())          //CC开启_压差（V）
             {
                 num = Convert.ToDouble(textBox49.Text.Trim()) == 65535 ? 65535 : (Convert.ToDouble(textBox49.Text.Trim()) * 1 + 50);
 
@@ -826,10 +826,10 @@ namespace dalrimex
                 }
 
                 cs_9[30] = 1;
-                baohucs_write(send_id, text_write + ((ListView)bhcs_list).Items[34].SubItems[1].Text.Trim(), cs_9[30]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[34].SubItems[1].Text.Trim(), cs_9[30]);
             }
 
-            else if (label52.Text == ((ListView)bhcs_list).Items[35].SubItems[1].Text.Trim())          //CC关闭_压差（V）
+            else if (label52.Text == bhcs_list.Items[35].SubItems[1].Text.Trim())          //CC关闭_压差（V）
             {
                 num = Convert.ToDouble(textBox49.Text.Trim()) == 65535 ? 65535 : (Convert.ToDouble(textBox49.Text.Trim()) * 1 + 50);
 
@@ -850,10 +850,10 @@ namespace dalrimex
                 }
 
                 cs_9[31] = 1;
-                baohucs_write(send_id, text_write + ((ListView)bhcs_list).Items[35].SubItems[1].Text.Trim(), cs_9[31]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[35].SubItems[1].Text.Trim(), cs_9[31]);
             }
 
-            else if (label52.Text == ((ListView)bhcs_list).Items[36].SubItems[1].Text.Trim())          //SOC修正系数
+            else if (label52.Text == bhcs_list.Items[36].SubItems[1].Text.Trim())          //SOC修正系数
             {
                 num = Convert.ToDouble(textBox49.Text.Trim()) == 65535 ? 65535 : (Convert.ToDouble(textBox49.Text.Trim()) * 1);
 
@@ -874,10 +874,10 @@ namespace dalrimex
                 }
 
                 cs_9[32] = 1;
-                baohucs_write(send_id, text_write + ((ListView)bhcs_list).Items[36].SubItems[1].Text.Trim(), cs_9[32]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[36].SubItems[1].Text.Trim(), cs_9[32]);
             }
 
-            else if (label52.Text == ((ListView)bhcs_list).Items[37].SubItems[1].Text.Trim())          //最低SOC系数
+            else if (label52.Text == bhcs_list.Items[37].SubItems[1].Text.Trim())          //最低SOC系数
             {
                 num = Convert.ToDouble(textBox49.Text.Trim()) == 65535 ? 65535 : (Convert.ToDouble(textBox49.Text.Trim()) * 1 + 50);
 
@@ -898,10 +898,10 @@ namespace dalrimex
                 }
 
                 cs_9[33] = 1;
-                baohucs_write(send_id, text_write + ((ListView)bhcs_list).Items[37].SubItems[1].Text.Trim(), cs_9[33]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[37].SubItems[1].Text.Trim(), cs_9[33]);
             }
 
-            else if (label52.Text == "MOS高温开启" || label52.Text == ((ListView)bhcs_list).Items[38].SubItems[1].Text.Trim())          //MOS高温开启
+            else if (label52.Text == "MOS高温开启" || label52.Text == bhcs_list.Items[38].SubItems[1].Text.Trim())          //MOS高温开启
             {
 
                 // Unlike the branches above, this one has no 65535 sentinel. A fractional input
@@ -928,10 +928,10 @@ namespace dalrimex
                 // the SOC correction branch and the lowest-SOC branch. A set slot therefore does
                 // not tell which of those parameters was written.
                 cs_9[31] = 1;
-                baohucs_write(send_id, text_write + ((ListView)bhcs_list).Items[38].SubItems[1].Text.Trim(), cs_9[31]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[38].SubItems[1].Text.Trim(), cs_9[31]);
             }
 
-            else if (label52.Text == "MOS高温延时" || label52.Text == ((ListView)bhcs_list).Items[39].SubItems[1].Text.Trim())          //MOS高温延时
+            else if (label52.Text == "MOS高温延时" || label52.Text == bhcs_list.Items[39].SubItems[1].Text.Trim())          //MOS高温延时
             {
                 // A delay is sent raw with no offset, after rounding, so 2.9 goes out as 3.
                 num = Convert.ToDouble(textBox49.Text.Trim()) * 1;
@@ -953,10 +953,10 @@ namespace dalrimex
                 }
 
                 cs_9[32] = 1;
-                baohucs_write(send_id, text_write + ((ListView)bhcs_list).Items[39].SubItems[1].Text.Trim(), cs_9[32]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[39].SubItems[1].Text.Trim(), cs_9[32]);
             }
 
-            else if (label52.Text == "MOS高温停止" || label52.Text == ((ListView)bhcs_list).Items[40].SubItems[1].Text.Trim())          //MOS高温停止
+            else if (label52.Text == "MOS高温停止" || label52.Text == bhcs_list.Items[40].SubItems[1].Text.Trim())          //MOS高温停止
             {
 
                 num = Convert.ToDouble(textBox49.Text.Trim()) * 1 + 50;
@@ -978,10 +978,10 @@ namespace dalrimex
                 }
 
                 cs_9[33] = 1;
-                baohucs_write(send_id, text_write + ((ListView)bhcs_list).Items[40].SubItems[1].Text.Trim(), cs_9[33]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[40].SubItems[1].Text.Trim(), cs_9[33]);
             }
 
-            else if (label52.Text == "环境高温开启" || label52.Text == ((ListView)bhcs_list).Items[41].SubItems[1].Text.Trim())          //环境高温开启
+            else if (label52.Text == "环境高温开启" || label52.Text == bhcs_list.Items[41].SubItems[1].Text.Trim())          //环境高温开启
             {
                 // Ambient-temperature commands use a 9-byte frame: [2] 0xDB, [3] 0x03, [4]
                 // sub-command, [5] high byte, [6] low byte, [7] checksum over bytes 0..6, [8]
@@ -1017,10 +1017,10 @@ namespace dalrimex
 
                 cs_9[31] = 1;
                 // The 9-byte frames go through baohucs_write2 instead of baohucs_write.
-                baohucs_write2(send_id, text_write + ((ListView)bhcs_list).Items[41].SubItems[1].Text.Trim(), cs_9[31]);
+                baohucs_write2(send_id, text_write + bhcs_list.Items[41].SubItems[1].Text.Trim(), cs_9[31]);
             }
 
-            else if (label52.Text == "环境高温延时" || label52.Text == ((ListView)bhcs_list).Items[42].SubItems[1].Text.Trim())          //环境高温延时
+            else if (label52.Text == "环境高温延时" || label52.Text == bhcs_list.Items[42].SubItems[1].Text.Trim())          //环境高温延时
             {
                 // The delay is sent raw, and the 0x23 sub-command distinguishes it from the start
                 // (0x1F) and stop (0x21) settings.
@@ -1046,10 +1046,10 @@ namespace dalrimex
                 }
 
                 cs_9[32] = 1;
-                baohucs_write2(send_id, text_write + ((ListView)bhcs_list).Items[42].SubItems[1].Text.Trim(), cs_9[32]);
+                baohucs_write2(send_id, text_write + bhcs_list.Items[42].SubItems[1].Text.Trim(), cs_9[32]);
             }
 
-            else if (label52.Text == "环境高温停止" || label52.Text == ((ListView)bhcs_list).Items[43].SubItems[1].Text.Trim())          //环境高温停止
+            else if (label52.Text == "环境高温停止" || label52.Text == bhcs_list.Items[43].SubItems[1].Text.Trim())          //环境高温停止
             {
                 num = Convert.ToDouble(textBox49.Text.Trim()) * 1 + 50;
 
@@ -1073,10 +1073,10 @@ namespace dalrimex
                 }
 
                 cs_9[33] = 1;
-                baohucs_write2(send_id, text_write + ((ListView)bhcs_list).Items[43].SubItems[1].Text.Trim(), cs_9[33]);
+                baohucs_write2(send_id, text_write + bhcs_list.Items[43].SubItems[1].Text.Trim(), cs_9[33]);
             }
 
-            else if (label52.Text == "环境低温开启" || label52.Text == ((ListView)bhcs_list).Items[44].SubItems[1].Text.Trim())          //环境低温开启
+            else if (label52.Text == "环境低温开启" || label52.Text == bhcs_list.Items[44].SubItems[1].Text.Trim())          //环境低温开启
             {
                 // Low-temperature thresholds use the same +50 offset. For example, -20 becomes 30
                 // (00 1E).
@@ -1102,10 +1102,10 @@ namespace dalrimex
                 }
 
                 cs_9[31] = 1;
-                baohucs_write2(send_id, text_write + ((ListView)bhcs_list).Items[44].SubItems[1].Text.Trim(), cs_9[31]);
+                baohucs_write2(send_id, text_write + bhcs_list.Items[44].SubItems[1].Text.Trim(), cs_9[31]);
             }
 
-            else if (label52.Text == "环境低温延时" || label52.Text == ((ListView)bhcs_list).Items[45].SubItems[1].Text.Trim())          //环境低温延时
+            else if (label52.Text == "环境低温延时" || label52.Text == bhcs_list.Items[45].SubItems[1].Text.Trim())          //环境低温延时
             {
                 num = Convert.ToDouble(textBox49.Text.Trim()) * 1;
 
@@ -1129,10 +1129,10 @@ namespace dalrimex
                 }
 
                 cs_9[32] = 1;
-                baohucs_write2(send_id, text_write + ((ListView)bhcs_list).Items[45].SubItems[1].Text.Trim(), cs_9[32]);
+                baohucs_write2(send_id, text_write + bhcs_list.Items[45].SubItems[1].Text.Trim(), cs_9[32]);
             }
 
-            else if (label52.Text == "环境低温停止" || label52.Text == ((ListView)bhcs_list).Items[46].SubItems[1].Text.Trim())          //环境低温停止
+            else if (label52.Text == "环境低温停止" || label52.Text == bhcs_list.Items[46].SubItems[1].Text.Trim())          //环境低温停止
             {
                 num = Convert.ToDouble(textBox49.Text.Trim()) * 1 + 50;
 
@@ -1156,12 +1156,12 @@ namespace dalrimex
                 }
 
                 cs_9[33] = 1;
-                baohucs_write2(send_id, text_write + ((ListView)bhcs_list).Items[46].SubItems[1].Text.Trim(), cs_9[33]);
+                baohucs_write2(send_id, text_write + bhcs_list.Items[46].SubItems[1].Text.Trim(), cs_9[33]);
             }
 
 
 
-            else if (label52.Text == ((ListView)bhcs_list).Items[39 + bh_n].SubItems[1].Text.Trim())          //充电电流 
+            else if (label52.Text == bhcs_list.Items[39 + bh_n].SubItems[1].Text.Trim())          //充电电流 
             {
 
                 // Scaled by 1000 like the first current row but sent with command 0x6B. For
@@ -1185,9 +1185,9 @@ namespace dalrimex
                 }
 
                 cs_9[34] = 1;
-                baohucs_write(send_id, text_write + ((ListView)bhcs_list).Items[39 + bh_n].SubItems[1].Text.Trim(), cs_9[34]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[39 + bh_n].SubItems[1].Text.Trim(), cs_9[34]);
             }
-            else if (label52.Text == ((ListView)bhcs_list).Items[40 + bh_n].SubItems[1].Text.Trim())          //放电电流 
+            else if (label52.Text == bhcs_list.Items[40 + bh_n].SubItems[1].Text.Trim())          //放电电流 
             {
 
                 num = Convert.ToDouble(textBox49.Text.Trim()) == 65535 ? 65535 : (Convert.ToDouble(textBox49.Text.Trim()));
@@ -1208,11 +1208,11 @@ namespace dalrimex
                 }
 
                 cs_9[35] = 1;
-                baohucs_write(send_id, text_write + ((ListView)bhcs_list).Items[40 + bh_n].SubItems[1].Text.Trim(), cs_9[35]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[40 + bh_n].SubItems[1].Text.Trim(), cs_9[35]);
 
             }
 
-            else if (label52.Text == ((ListView)bhcs_list).Items[41 + bh_n].SubItems[1].Text.Trim())          //单体电压 
+            else if (label52.Text == bhcs_list.Items[41 + bh_n].SubItems[1].Text.Trim())          //单体电压 
             {
 
                 // Cell voltage here is scaled by 1000 under command 0x90. For example, 3.65
@@ -1236,11 +1236,11 @@ namespace dalrimex
                 }
 
                 cs_9[36] = 1;
-                baohucs_write(send_id, text_write + ((ListView)bhcs_list).Items[41 + bh_n].SubItems[1].Text.Trim(), cs_9[36]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[41 + bh_n].SubItems[1].Text.Trim(), cs_9[36]);
 
             }
 
-            else if (label52.Text == ((ListView)bhcs_list).Items[42 + bh_n].SubItems[1].Text.Trim())          //SOC修正系数 
+            else if (label52.Text == bhcs_list.Items[42 + bh_n].SubItems[1].Text.Trim())          //SOC修正系数 
             {
                 // This row divides by 10 instead of multiplying, then rounds. For example, 125
                 // becomes 12.5, and Math.Round's default to-even rounding gives 12, so 00 0C is
@@ -1263,11 +1263,11 @@ namespace dalrimex
                 }
 
                 cs_9[37] = 1;
-                baohucs_write(send_id, text_write + ((ListView)bhcs_list).Items[42 + bh_n].SubItems[1].Text.Trim(), cs_9[37]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[42 + bh_n].SubItems[1].Text.Trim(), cs_9[37]);
 
             }
 
-            else if (label52.Text == ((ListView)bhcs_list).Items[43 + bh_n].SubItems[1].Text.Trim())          //压差
+            else if (label52.Text == bhcs_list.Items[43 + bh_n].SubItems[1].Text.Trim())          //压差
             {
                 num = Convert.ToDouble(textBox49.Text.Trim()) == 65535 ? 65535 : (Convert.ToDouble(textBox49.Text.Trim()));
 
@@ -1288,11 +1288,11 @@ namespace dalrimex
                 }
 
                 cs_9[38] = 1;
-                baohucs_write(send_id, text_write + ((ListView)bhcs_list).Items[43 + bh_n].SubItems[1].Text.Trim(), cs_9[38]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[43 + bh_n].SubItems[1].Text.Trim(), cs_9[38]);
 
             }
 
-            else if (label52.Text == ((ListView)bhcs_list).Items[44 + bh_n].SubItems[1].Text.Trim())          //SOC低温压差系数
+            else if (label52.Text == bhcs_list.Items[44 + bh_n].SubItems[1].Text.Trim())          //SOC低温压差系数
             {
                 num = Convert.ToDouble(textBox49.Text.Trim()) == 65535 ? 65535 : (Convert.ToDouble(textBox49.Text.Trim()));
                 num = Math.Round(num);
@@ -1312,12 +1312,12 @@ namespace dalrimex
                 }
 
                 cs_9[39] = 1;
-                baohucs_write(send_id, text_write + ((ListView)bhcs_list).Items[44 + bh_n].SubItems[1].Text.Trim(), cs_9[39]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[44 + bh_n].SubItems[1].Text.Trim(), cs_9[39]);
 
             }
 
 
-            else if (label52.Text == ((ListView)bhcs_list).Items[45 + bh_n].SubItems[1].Text.Trim())          //满电CV保护电压
+            else if (label52.Text == bhcs_list.Items[45 + bh_n].SubItems[1].Text.Trim())          //满电CV保护电压
             {
                 // Sent unscaled under command 0x83, so the typed number is the raw count on the
                 // wire.
@@ -1340,9 +1340,9 @@ namespace dalrimex
                 // Slot 40 is shared with the current-send branch below, so both parameters set the
                 // same flag.
                 cs_9[40] = 1;
-                baohucs_write(send_id, text_write + ((ListView)bhcs_list).Items[45 + bh_n].SubItems[1].Text.Trim(), cs_9[40]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[45 + bh_n].SubItems[1].Text.Trim(), cs_9[40]);
             }
-            else if (label52.Text == ((ListView)bhcs_list).Items[46 + bh_n].SubItems[1].Text.Trim())          //电流发送  
+            else if (label52.Text == bhcs_list.Items[46 + bh_n].SubItems[1].Text.Trim())          //电流发送  
             {
                 // Command 0x64 sends the typed number as a raw count, after rounding.
                 num = Convert.ToDouble(textBox49.Text.Trim()) == 65535 ? 65535 : (Convert.ToDouble(textBox49.Text.Trim()));
@@ -1362,7 +1362,7 @@ namespace dalrimex
                     send_id += text_temp + " ";
                 }
                 cs_9[40] = 1;
-                baohucs_write(send_id, text_write + ((ListView)bhcs_list).Items[46 + bh_n].SubItems[1].Text.Trim(), cs_9[40]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[46 + bh_n].SubItems[1].Text.Trim(), cs_9[40]);
             }
         }    
     }
