@@ -40,13 +40,13 @@ namespace dalrimex
             }
             else
             {
-                // str1 prefixes every progress message passed to baohucs_write. It is chosen once,
-                // so switching the language mid-write does not change it.
-                string str1 = "写入";
+                // text_write prefixes every progress message passed to baohucs_write. It is chosen
+                // once, so switching the language mid-write does not change it.
+                string text_write = "写入";
                 if (comboBox3.Text.Trim() == "English")
-                    str1 = "Write ";
+                    text_write = "Write ";
                 else
-                    str1 = "写入";
+                    text_write = "写入";
 
                 label53.Text = "";
                 tabControl3.SelectedTab = tabControl3.TabPages[0];
@@ -101,7 +101,7 @@ namespace dalrimex
                 }
                 // The cs_9 slot is set to 1 before the send and passed along with the frame.
                 cs_9[0] = 1;
-                baohucs_write(send_id, str1 + bhcs_list.Items[1].SubItems[1].Text.Trim(), cs_9[0]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[1].SubItems[1].Text.Trim(), cs_9[0]);
 
 
                 // This row is sent unscaled. Example: 100 gives a high byte of 0 and a low byte of
@@ -125,7 +125,7 @@ namespace dalrimex
                     send_id = send_id + Hex_string + " ";
                 }
                 cs_9[1] = 1;
-                baohucs_write(send_id, str1 + bhcs_list.Items[2].SubItems[1].Text.Trim(), cs_9[1]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[2].SubItems[1].Text.Trim(), cs_9[1]);
 
 
 
@@ -150,7 +150,7 @@ namespace dalrimex
                 }
 
                 cs_9[2] = 1;
-                baohucs_write(send_id, str1 + bhcs_list.Items[3].SubItems[1].Text.Trim(), cs_9[2]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[3].SubItems[1].Text.Trim(), cs_9[2]);
 
                 tt = Convert.ToDouble(bhcs_list.Items[4].SubItems[2].Text.Trim())*1000;
                 tt = Math.Round(tt);
@@ -170,7 +170,7 @@ namespace dalrimex
                     send_id = send_id + Hex_string + " ";
                 }
                 cs_9[3] = 1;
-                baohucs_write(send_id, str1 + bhcs_list.Items[4].SubItems[1].Text.Trim(), cs_9[3]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[4].SubItems[1].Text.Trim(), cs_9[3]);
 
 
 
@@ -192,7 +192,7 @@ namespace dalrimex
                     send_id = send_id + Hex_string + " ";
                 }
                 cs_9[4] = 1;
-                baohucs_write(send_id, str1 + bhcs_list.Items[5].SubItems[1].Text.Trim(), cs_9[4]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[5].SubItems[1].Text.Trim(), cs_9[4]);
 
                 tt = Convert.ToDouble(bhcs_list.Items[6].SubItems[2].Text.Trim()) * 1000;
                 tt = Math.Round(tt);
@@ -212,7 +212,7 @@ namespace dalrimex
                     send_id = send_id + Hex_string + " ";
                 }
                 cs_9[5] = 1;
-                baohucs_write(send_id, str1 + bhcs_list.Items[6].SubItems[1].Text.Trim(), cs_9[5]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[6].SubItems[1].Text.Trim(), cs_9[5]);
 
 
                 // Rows scaled by 100 carry two decimal places. Example: 1.25 * 100 = 125, which
@@ -235,7 +235,7 @@ namespace dalrimex
                     send_id = send_id + Hex_string + " ";
                 }
                 cs_9[6] = 1;
-                baohucs_write(send_id, str1 + bhcs_list.Items[8].SubItems[1].Text.Trim(), cs_9[6]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[8].SubItems[1].Text.Trim(), cs_9[6]);
 
                 tt = Convert.ToDouble(bhcs_list.Items[9].SubItems[2].Text.Trim());
                 tt = Math.Round(tt);
@@ -254,7 +254,7 @@ namespace dalrimex
                     send_id = send_id + Hex_string + " ";
                 }
                 cs_9[7] = 1;
-                baohucs_write(send_id, str1 + bhcs_list.Items[9].SubItems[1].Text.Trim(), cs_9[7]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[9].SubItems[1].Text.Trim(), cs_9[7]);
 
 
 
@@ -275,7 +275,7 @@ namespace dalrimex
                     send_id = send_id + Hex_string + " ";
                 }
                 cs_9[8] = 1;
-                baohucs_write(send_id, str1 + bhcs_list.Items[10].SubItems[1].Text.Trim(), cs_9[8]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[10].SubItems[1].Text.Trim(), cs_9[8]);
 
 
                 tt = Convert.ToDouble(bhcs_list.Items[11].SubItems[2].Text.Trim()) * 100;
@@ -295,7 +295,7 @@ namespace dalrimex
                     send_id = send_id + Hex_string + " ";
                 }
                 cs_9[9] = 1;
-                baohucs_write(send_id, str1 + bhcs_list.Items[11].SubItems[1].Text.Trim(), cs_9[9]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[11].SubItems[1].Text.Trim(), cs_9[9]);
 
                 tt = Convert.ToDouble(bhcs_list.Items[12].SubItems[2].Text.Trim());
                 tt = Math.Round(tt);
@@ -314,7 +314,7 @@ namespace dalrimex
                     send_id = send_id + Hex_string + " ";
                 }
                 cs_9[10] = 1;
-                baohucs_write(send_id, str1 + bhcs_list.Items[12].SubItems[1].Text.Trim(), cs_9[10]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[12].SubItems[1].Text.Trim(), cs_9[10]);
 
 
                 tt = Convert.ToDouble(bhcs_list.Items[13].SubItems[2].Text.Trim()) * 100;
@@ -334,7 +334,7 @@ namespace dalrimex
                     send_id = send_id + Hex_string + " ";
                 }
                 cs_9[11] = 1;
-                baohucs_write(send_id, str1 + bhcs_list.Items[13].SubItems[1].Text.Trim(), cs_9[11]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[13].SubItems[1].Text.Trim(), cs_9[11]);
 
 
                 tt = Convert.ToDouble(bhcs_list.Items[14].SubItems[2].Text.Trim()) * 100;
@@ -354,7 +354,7 @@ namespace dalrimex
                     send_id = send_id + Hex_string + " ";
                 }
                 cs_9[12] = 1;
-                baohucs_write(send_id, str1 + bhcs_list.Items[14].SubItems[1].Text.Trim(), cs_9[12]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[14].SubItems[1].Text.Trim(), cs_9[12]);
 
                 tt = Convert.ToDouble(bhcs_list.Items[15].SubItems[2].Text.Trim());
                 tt = Math.Round(tt);
@@ -373,7 +373,7 @@ namespace dalrimex
                     send_id = send_id + Hex_string + " ";
                 }
                 cs_9[13] = 1;
-                baohucs_write(send_id, str1 + bhcs_list.Items[15].SubItems[1].Text.Trim(), cs_9[13]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[15].SubItems[1].Text.Trim(), cs_9[13]);
 
                 tt = Convert.ToDouble(bhcs_list.Items[17].SubItems[2].Text.Trim()) * 100;
                 tt = Math.Round(tt);
@@ -392,7 +392,7 @@ namespace dalrimex
                     send_id = send_id + Hex_string + " ";
                 }
                 cs_9[14] = 1;
-                baohucs_write(send_id, str1 + bhcs_list.Items[17].SubItems[1].Text.Trim(), cs_9[14]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[17].SubItems[1].Text.Trim(), cs_9[14]);
 
                 // Multiplying by 1 leaves the value unchanged; the row is sent as entered.
                 tt = Convert.ToDouble(bhcs_list.Items[18].SubItems[2].Text.Trim()) * 1;
@@ -412,7 +412,7 @@ namespace dalrimex
                     send_id = send_id + Hex_string + " ";
                 }
                 cs_9[15] = 1;
-                baohucs_write(send_id, str1 + bhcs_list.Items[18].SubItems[1].Text.Trim(), cs_9[15]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[18].SubItems[1].Text.Trim(), cs_9[15]);
 
 
                 tt = Convert.ToDouble(bhcs_list.Items[19].SubItems[2].Text.Trim()) * 100;
@@ -432,7 +432,7 @@ namespace dalrimex
                     send_id = send_id + Hex_string + " ";
                 }
                 cs_9[16] = 1;
-                baohucs_write(send_id, str1 + bhcs_list.Items[19].SubItems[1].Text.Trim(), cs_9[16]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[19].SubItems[1].Text.Trim(), cs_9[16]);
 
 
 
@@ -453,7 +453,7 @@ namespace dalrimex
                     send_id = send_id + Hex_string + " ";
                 }
                 cs_9[17] = 1;
-                baohucs_write(send_id, str1 + bhcs_list.Items[20].SubItems[1].Text.Trim(), cs_9[17]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[20].SubItems[1].Text.Trim(), cs_9[17]);
 
 
 
@@ -474,7 +474,7 @@ namespace dalrimex
                     send_id = send_id + Hex_string + " ";
                 }
                 cs_9[18] = 1;
-                baohucs_write(send_id, str1 + bhcs_list.Items[21].SubItems[1].Text.Trim(), cs_9[18]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[21].SubItems[1].Text.Trim(), cs_9[18]);
 
 
                 tt = Convert.ToDouble(bhcs_list.Items[22].SubItems[2].Text.Trim()) * 1;
@@ -494,7 +494,7 @@ namespace dalrimex
                     send_id = send_id + Hex_string + " ";
                 }
                 cs_9[19] = 1;
-                baohucs_write(send_id, str1 + bhcs_list.Items[22].SubItems[1].Text.Trim(), cs_9[19]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[22].SubItems[1].Text.Trim(), cs_9[19]);
 
 
 
@@ -516,7 +516,7 @@ namespace dalrimex
                     send_id = send_id + Hex_string + " ";
                 }
                 cs_9[20] = 1;
-                baohucs_write(send_id, str1 + bhcs_list.Items[23].SubItems[1].Text.Trim(), cs_9[20]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[23].SubItems[1].Text.Trim(), cs_9[20]);
 
 
 
@@ -537,7 +537,7 @@ namespace dalrimex
                     send_id = send_id + Hex_string + " ";
                 }
                 cs_9[21] = 1;
-                baohucs_write(send_id, str1 + bhcs_list.Items[24].SubItems[1].Text.Trim(), cs_9[21]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[24].SubItems[1].Text.Trim(), cs_9[21]);
 
                 // This row is sent with 50 added after parsing. Example: 25 becomes 75 (0x00
                 // 0x4B). An entry of -50 becomes 0, and anything below -50 goes negative and does
@@ -559,7 +559,7 @@ namespace dalrimex
                     send_id = send_id + Hex_string + " ";
                 }
                 cs_9[22] = 1;
-                baohucs_write(send_id, str1 + bhcs_list.Items[26].SubItems[1].Text.Trim(), cs_9[22]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[26].SubItems[1].Text.Trim(), cs_9[22]);
 
 
                 tt = Convert.ToDouble(bhcs_list.Items[27].SubItems[2].Text.Trim())*1;
@@ -579,7 +579,7 @@ namespace dalrimex
                     send_id = send_id + Hex_string + " ";
                 }
                 cs_9[23] = 1;
-                baohucs_write(send_id, str1 + bhcs_list.Items[27].SubItems[1].Text.Trim(), cs_9[23]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[27].SubItems[1].Text.Trim(), cs_9[23]);
 
                 // The same offset of 50 is added here, as in every row that adds 50.
                 tt = Convert.ToDouble(bhcs_list.Items[28].SubItems[2].Text.Trim()) * 1 + 50;
@@ -599,7 +599,7 @@ namespace dalrimex
                     send_id = send_id + Hex_string + " ";
                 }
                 cs_9[24] = 1;
-                baohucs_write(send_id, str1 + bhcs_list.Items[28].SubItems[1].Text.Trim(), cs_9[24]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[28].SubItems[1].Text.Trim(), cs_9[24]);
 
                 tt = Convert.ToDouble(bhcs_list.Items[29].SubItems[2].Text.Trim()) * 1 + 50;
                 tt = Math.Round(tt);
@@ -618,7 +618,7 @@ namespace dalrimex
                     send_id = send_id + Hex_string + " ";
                 }
                 cs_9[25] = 1;
-                baohucs_write(send_id, str1 + bhcs_list.Items[29].SubItems[1].Text.Trim(), cs_9[25]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[29].SubItems[1].Text.Trim(), cs_9[25]);
 
                 tt = Convert.ToDouble(bhcs_list.Items[30].SubItems[2].Text.Trim())*1;
                 tt = Math.Round(tt);
@@ -637,7 +637,7 @@ namespace dalrimex
                     send_id = send_id + Hex_string + " ";
                 }
                 cs_9[26] = 1;
-                baohucs_write(send_id, str1 + bhcs_list.Items[30].SubItems[1].Text.Trim(), cs_9[26]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[30].SubItems[1].Text.Trim(), cs_9[26]);
 
 
                 tt = Convert.ToDouble(bhcs_list.Items[31].SubItems[2].Text.Trim()) * 1+50;
@@ -657,7 +657,7 @@ namespace dalrimex
                     send_id = send_id + Hex_string + " ";
                 }
                 cs_9[27] = 1;
-                baohucs_write(send_id, str1 + bhcs_list.Items[31].SubItems[1].Text.Trim(), cs_9[27]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[31].SubItems[1].Text.Trim(), cs_9[27]);
 
 
                 tt = Convert.ToDouble(bhcs_list.Items[32].SubItems[2].Text.Trim()) * 1+50;
@@ -677,7 +677,7 @@ namespace dalrimex
                     send_id = send_id + Hex_string + " ";
                 }
                 cs_9[28] = 1;
-                baohucs_write(send_id, str1 + bhcs_list.Items[32].SubItems[1].Text.Trim(), cs_9[28]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[32].SubItems[1].Text.Trim(), cs_9[28]);
 
 
                 tt = Convert.ToDouble(bhcs_list.Items[33].SubItems[2].Text.Trim())*1;
@@ -697,7 +697,7 @@ namespace dalrimex
                     send_id = send_id + Hex_string + " ";
                 }
                 cs_9[29] = 1;
-                baohucs_write(send_id, str1 + bhcs_list.Items[33].SubItems[1].Text.Trim(), cs_9[29]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[33].SubItems[1].Text.Trim(), cs_9[29]);
 
                 tt = Convert.ToDouble(bhcs_list.Items[34].SubItems[2].Text.Trim()) * 1+50;
                 tt = Math.Round(tt);
@@ -716,7 +716,7 @@ namespace dalrimex
                     send_id = send_id + Hex_string + " ";
                 }
                 cs_9[30] = 1;
-                baohucs_write(send_id, str1 + bhcs_list.Items[34].SubItems[1].Text.Trim(), cs_9[30]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[34].SubItems[1].Text.Trim(), cs_9[30]);
 
                 tt = Convert.ToDouble(bhcs_list.Items[35].SubItems[2].Text.Trim()) * 1+50;
                 tt = Math.Round(tt);
@@ -735,7 +735,7 @@ namespace dalrimex
                     send_id = send_id + Hex_string + " ";
                 }
                 cs_9[31] = 1;
-                baohucs_write(send_id, str1 + bhcs_list.Items[35].SubItems[1].Text.Trim(), cs_9[31]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[35].SubItems[1].Text.Trim(), cs_9[31]);
 
 
                 tt = Convert.ToDouble(bhcs_list.Items[36].SubItems[2].Text.Trim())*1;
@@ -755,7 +755,7 @@ namespace dalrimex
                     send_id = send_id + Hex_string + " ";
                 }
                 cs_9[32] = 1;
-                baohucs_write(send_id, str1 + bhcs_list.Items[36].SubItems[1].Text.Trim(), cs_9[32]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[36].SubItems[1].Text.Trim(), cs_9[32]);
 
 
                 tt = Convert.ToDouble(bhcs_list.Items[37].SubItems[2].Text.Trim()) * 1+50;
@@ -775,7 +775,7 @@ namespace dalrimex
                     send_id = send_id + Hex_string + " ";
                 }
                 cs_9[33] = 1;
-                baohucs_write(send_id, str1 + bhcs_list.Items[37].SubItems[1].Text.Trim(), cs_9[33]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[37].SubItems[1].Text.Trim(), cs_9[33]);
 
 
 
@@ -798,7 +798,7 @@ namespace dalrimex
                     send_id = send_id + Hex_string + " ";
                 }
                 cs_9[34] = 1;
-                baohucs_write(send_id, str1 + bhcs_list.Items[39 + bh_n].SubItems[1].Text.Trim(), cs_9[34]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[39 + bh_n].SubItems[1].Text.Trim(), cs_9[34]);
 
                 tt = Convert.ToDouble(bhcs_list.Items[40 + bh_n].SubItems[2].Text.Trim()) * 1;
                 tt = Math.Round(tt);
@@ -817,7 +817,7 @@ namespace dalrimex
                     send_id = send_id + Hex_string + " ";
                 }
                 cs_9[35] = 1;
-                baohucs_write(send_id, str1 + bhcs_list.Items[40 + bh_n].SubItems[1].Text.Trim(), cs_9[35]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[40 + bh_n].SubItems[1].Text.Trim(), cs_9[35]);
 
 
                 tt = Convert.ToDouble(bhcs_list.Items[41 + bh_n].SubItems[2].Text.Trim())*1000;
@@ -837,7 +837,7 @@ namespace dalrimex
                     send_id = send_id + Hex_string + " ";
                 }
                 cs_9[36] = 1;
-                baohucs_write(send_id, str1 + bhcs_list.Items[41 + bh_n].SubItems[1].Text.Trim(), cs_9[36]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[41 + bh_n].SubItems[1].Text.Trim(), cs_9[36]);
 
                 // This row is divided by 10 instead of multiplied. Example: 3000 / 10 = 300, which
                 // gives the bytes 0x01 0x2C. An entry that is not a multiple of 10 is rounded to
@@ -859,7 +859,7 @@ namespace dalrimex
                     send_id = send_id + Hex_string + " ";
                 }
                 cs_9[37] = 1;
-                baohucs_write(send_id, str1 + bhcs_list.Items[42 + bh_n].SubItems[1].Text.Trim(), cs_9[37]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[42 + bh_n].SubItems[1].Text.Trim(), cs_9[37]);
 
 
                 tt = Convert.ToDouble(bhcs_list.Items[43 + bh_n].SubItems[2].Text.Trim()) * 1;
@@ -879,7 +879,7 @@ namespace dalrimex
                     send_id = send_id + Hex_string + " ";
                 }
                 cs_9[38] = 1;
-                baohucs_write(send_id, str1 + bhcs_list.Items[43 + bh_n].SubItems[1].Text.Trim(), cs_9[38]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[43 + bh_n].SubItems[1].Text.Trim(), cs_9[38]);
 
 
                 tt = Convert.ToDouble(bhcs_list.Items[44 + bh_n].SubItems[2].Text.Trim()) * 1;
@@ -899,7 +899,7 @@ namespace dalrimex
                     send_id = send_id + Hex_string + " ";
                 }
                 cs_9[39] = 1;
-                baohucs_write(send_id, str1 + bhcs_list.Items[44 + bh_n].SubItems[1].Text.Trim(), cs_9[39]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[44 + bh_n].SubItems[1].Text.Trim(), cs_9[39]);
 
 
 
@@ -920,7 +920,7 @@ namespace dalrimex
                     send_id = send_id + Hex_string + " ";
                 }
                 cs_9[40] = 1;
-                baohucs_write(send_id, str1 + bhcs_list.Items[45 + bh_n].SubItems[1].Text.Trim(), cs_9[40]);
+                baohucs_write(send_id, text_write + bhcs_list.Items[45 + bh_n].SubItems[1].Text.Trim(), cs_9[40]);
 
                 // The count of 41 in this message matches the 41 frames sent above, cs_9 slots 0
                 // to 40. Adding or removing a frame requires updating this text too.
